@@ -31,24 +31,24 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Builders
         #region Methods
 
         /// <summary>
-        /// Casual employees count an original summary, plus an ETP summary when ETP information is
-        /// present. Contractors count a lump sum H summary. Any other basis adds nothing.
+        /// Individuals count an INB summary, plus an ETP summary when ETP information is
+        /// present. Labour-hire workers count a labour hire summary. Any other basis adds nothing.
         /// </summary>
         public void WithEmailDetail(EmployeeWithEmail emailDetails)
         {
             switch (emailDetails.EmploymentBasis)
             {
-                case EmploymentType.Casual:
+                case EmploymentType.Individual:
                     // Intialize must have been called first, because PaymentSummarySender is
                     // dereferenced here.
-                    summaryCounter.Increment(FormTemplateType.OriginalPaymentSummary, PaymentSummarySender.ValidatePrintable(emailDetails.UiEmployeePaymentSummary, FormTemplateType.OriginalPaymentSummary));
+                    summaryCounter.Increment(FormTemplateType.Inb, PaymentSummarySender.ValidatePrintable(emailDetails.UiEmployeePaymentSummary, FormTemplateType.Inb));
                     if (emailDetails.EtpInformation != null)
                     {
-                        summaryCounter.Increment(FormTemplateType.OriginalETPPaymentSummary, PaymentSummarySender.ValidatePrintable(emailDetails.UiEmployeePaymentSummary, FormTemplateType.OriginalETPPaymentSummary));
+                        summaryCounter.Increment(FormTemplateType.Ps1998, PaymentSummarySender.ValidatePrintable(emailDetails.UiEmployeePaymentSummary, FormTemplateType.Ps1998));
                     }
                     break;
-                case EmploymentType.Contractor:
-                    summaryCounter.Increment(FormTemplateType.OriginalLumpSumHPaymentSummary, PaymentSummarySender.ValidatePrintable(emailDetails.UiEmployeePaymentSummary, FormTemplateType.OriginalLumpSumHPaymentSummary));
+                case EmploymentType.LabourHire:
+                    summaryCounter.Increment(FormTemplateType.Ps2278, PaymentSummarySender.ValidatePrintable(emailDetails.UiEmployeePaymentSummary, FormTemplateType.Ps2278));
                     break;
             }
         }

@@ -19,7 +19,6 @@ using VALNEVIK.Huxley.UI.Framework.Exception;
 using VALNEVIK.Huxley.UI.Model.Facades.Cards;
 using VALNEVIK.Huxley.UI.Model.Facades.Cards.EmployeePayroll;
 using VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries;
-using VALNEVIK.Huxley.UI.Model.Facades.Payroll.ProcessPayroll.ARLive;
 using VALNEVIK.Huxley.UI.Resources;
 using VALNEVIK.Huxley.UI.Utilities;
 using VALNEVIK.Huxley.Utilities;
@@ -79,12 +78,12 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers {
         }
 
         /// <summary>
-        /// ETT information needs to be visible if PayrollYear < 2013 and basis is contractor or Not set yet
+        /// ETT information needs to be visible if PayrollYear < 2013 and basis is not labour hire or not set yet
         /// </summary>
         public bool IsEtpTransitionInfoVisible() {
             // Shown only for years before 2013 and when the employment basis is anything other
-            // than Employee, including not yet set.
-            return PaymentSummarySessionYear < 2013 && EmployeePayrollDetailsEPS.EmploymentBasis != EmploymentType.Employee;
+            // than labour hire, including not yet set.
+            return PaymentSummarySessionYear < 2013 && EmployeePayrollDetailsEPS.EmploymentBasis != EmploymentType.LabourHire;
         }
 
         public bool ValidateDataBeforeSave() {
@@ -98,12 +97,12 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers {
             }
 
             // From payroll year 2013 a non-zero taxable ETP component (positive or negative) needs
-            // a benefit type other than Undefined.
+            // a benefit type other than Unknown.
             if (DataRecord.PayrollYear > 2012) {
                 // Matches the line by its exact template name, so a renamed template line skips
                 // this check.
                 if (EmployeePaymentSummaryETPLines.Where(a => a.Name == "ETP - Taxable component").Count(c => c.Amount != 0) > 0 &&
-                    EtpInformation.BenefitType == EtpBenefitType.Undefined) {
+                    EtpInformation.BenefitType == EtpBenefitType.Unknown) {
                     _messageBoxAlert.Show(MessageBoxAlertType.Stop, Languages.EmployeePaymentSummaryInfo_ValidEtpCodeMsg);
                     return false;
                 }
@@ -213,10 +212,10 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers {
                 if (displayLine != null) {
                     reportableEmployeePaymentSummaryField.Name = displayLine.Name;
                     reportableEmployeePaymentSummaryField.GeneratedDescription = displayLine.Description;
-                    // Employees see only the gross payment and tax withheld lines and never get
+                    // Labour-hire workers see only the gross payment and tax withheld lines and never get
                     // ETP lines, so ValidateDataBeforeSave and SaveData find the ETP list empty
                     // for them.
-                    if (EmployeePayrollDetailsEPS.EmploymentBasis == EmploymentType.Employee) {
+                    if (EmployeePayrollDetailsEPS.EmploymentBasis == EmploymentType.LabourHire) {
                         // PD 8.0 Change To Avoid Displaying Other Lines
                         if (reportableEmployeePaymentSummaryField.Name == "Gross Payments" || reportableEmployeePaymentSummaryField.Name == "Total Tax Withheld")
                             _employeePaymentSummaryLines.Add(reportableEmployeePaymentSummaryField);
@@ -318,49 +317,44 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers {
         }
 
         /// <summary>
-        /// Undefined is offered as a choice so an unset value can be shown. From 2013
+        /// Unknown is offered as a choice so an unset value can be shown. From 2013
         /// ValidateDataBeforeSave rejects it when there is a taxable ETP amount.
         /// </summary>
         public List<KeyValuePair<EtpBenefitType, string>> GetEtpBenefitTypeList()
         {
             return new List<KeyValuePair<EtpBenefitType, string>>
                         {
-                            new KeyValuePair<EtpBenefitType, string>(EtpBenefitType.Undefined,
-                                EtpBenefitType.Undefined.GetLocalisedText(ProductProfile)),
-                            new KeyValuePair<EtpBenefitType, string>(EtpBenefitType.None,
-                                EtpBenefitType.None.GetLocalisedText(ProductProfile)),
-                            new KeyValuePair<EtpBenefitType, string>(EtpBenefitType.Pension,
-                                EtpBenefitType.Pension.GetLocalisedText(ProductProfile)),
-                            new KeyValuePair<EtpBenefitType, string>(EtpBenefitType.Lump,
-                                EtpBenefitType.Lump.GetLocalisedText(ProductProfile))
+                            new KeyValuePair<EtpBenefitType, string>(EtpBenefitType.Unknown,
+                                EtpBenefitType.Unknown.GetLocalisedText(ProductProfile)),
+                            new KeyValuePair<EtpBenefitType, string>(EtpBenefitType.LifeBenefit,
+                                EtpBenefitType.LifeBenefit.GetLocalisedText(ProductProfile)),
+                            new KeyValuePair<EtpBenefitType, string>(EtpBenefitType.MultipleBenefit,
+                                EtpBenefitType.MultipleBenefit.GetLocalisedText(ProductProfile)),
+                            new KeyValuePair<EtpBenefitType, string>(EtpBenefitType.DeathBenefit,
+                                EtpBenefitType.DeathBenefit.GetLocalisedText(ProductProfile))
                         };
         }
 
         private static readonly Dictionary<EtpCodeType, string> EtpCodeTextMap = new Dictionary<EtpCodeType, string>() {
-            { EtpCodeType.BP, Languages.EmployeePaymentSummaryInfo_BP_Text },
-            { EtpCodeType.CP, Languages.EmployeePaymentSummaryInfo_CP_Text },
-            { EtpCodeType.DP, Languages.EmployeePaymentSummaryInfo_DP_Text },
-            { EtpCodeType.Exempt_DisabilityD, Languages.EmployeePaymentSummaryInfo_EMD_Text },
-            { EtpCodeType.Exempt_ETP2011, Languages.EmployeePaymentSummaryInfo_EMR_Text },
-            { EtpCodeType.Exempt_Genuine_Redundancy, Languages.EmployeePaymentSummaryInfo_EMG_Text },
-            { EtpCodeType.Exempt_Invalidity, Languages.EmployeePaymentSummaryInfo_EMI_Text },
-            { EtpCodeType.Exempt_Military, Languages.EmployeePaymentSummaryInfo_EMM_Text },
-            { EtpCodeType.KeyHealth, Languages.EmployeePaymentSummaryInfo_KH_Text },
-            { EtpCodeType.LSP, Languages.EmployeePaymentSummaryInfo_LSPText },
-            { EtpCodeType.NT, Languages.EmployeePaymentSummaryInfo_NT_Text },
-            { EtpCodeType.RG, Languages.EmployeePaymentSummaryInfo_RG_Text },
-            { EtpCodeType.WZ, Languages.EmployeePaymentSummaryInfo_WZ_Text }
+            { EtpCodeType.R, Languages.EmployeePaymentSummaryInfo_R_Text },
+            { EtpCodeType.O, Languages.EmployeePaymentSummaryInfo_O_Text },
+            { EtpCodeType.S, Languages.EmployeePaymentSummaryInfo_S_Text },
+            { EtpCodeType.P, Languages.EmployeePaymentSummaryInfo_P_Text },
+            { EtpCodeType.D, Languages.EmployeePaymentSummaryInfo_D_Text },
+            { EtpCodeType.B, Languages.EmployeePaymentSummaryInfo_B_Text },
+            { EtpCodeType.N, Languages.EmployeePaymentSummaryInfo_N_Text },
+            { EtpCodeType.T, Languages.EmployeePaymentSummaryInfo_T_Text }
         };
 
 
         /// <summary>
         /// Allowed ETP codes for each benefit type. The first code of each array is the default.
-        /// Undefined has no entry.
+        /// Unknown has no entry.
         /// </summary>
         private static readonly Dictionary<EtpBenefitType, EtpCodeType[]> EtpBenefitTypeCodesMap = new Dictionary<EtpBenefitType, EtpCodeType[]>() {
-            { EtpBenefitType.Lump, new[] { EtpCodeType.CP, EtpCodeType.Exempt_DisabilityD, EtpCodeType.Exempt_ETP2011, EtpCodeType.Exempt_Genuine_Redundancy, EtpCodeType.Exempt_Invalidity, EtpCodeType.Exempt_Military, EtpCodeType.KeyHealth, EtpCodeType.LSP, EtpCodeType.NT, EtpCodeType.RG, EtpCodeType.WZ } },
-            { EtpBenefitType.Pension, new[] { EtpCodeType.BP, EtpCodeType.DP } },
-            { EtpBenefitType.None, new[] { EtpCodeType.NT } }
+            { EtpBenefitType.LifeBenefit, new[] { EtpCodeType.R, EtpCodeType.O } },
+            { EtpBenefitType.MultipleBenefit, new[] { EtpCodeType.S, EtpCodeType.P } },
+            { EtpBenefitType.DeathBenefit, new[] { EtpCodeType.D, EtpCodeType.B, EtpCodeType.N, EtpCodeType.T } }
         };
 
         /// <summary>
@@ -368,12 +362,12 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers {
         /// </summary>
         public string GetTextForEtpCode(EtpCodeType? codeType) { return codeType == null || !EtpCodeTextMap.ContainsKey(codeType.Value) ? string.Empty : EtpCodeTextMap[codeType.Value]; }
         /// <summary>
-        /// False when the benefit type has no entry, such as Undefined, or when the code is null.
+        /// False when the benefit type has no entry, such as Unknown, or when the code is null.
         /// </summary>
         public bool IsEtpCodeACodeOfBenefitType(EtpCodeType? etpCodeType, EtpBenefitType etpBenefitType) { return EtpBenefitTypeCodesMap.ContainsKey(etpBenefitType) && etpCodeType != null && etpCodeType.Value.In(EtpBenefitTypeCodesMap[etpBenefitType]); }
         /// <summary>
-        /// Throws KeyNotFoundException for a benefit type with no entry, such as Undefined. Callers
-        /// must pass Lump, Pension or None; for example, Pension gives BP.
+        /// Throws KeyNotFoundException for a benefit type with no entry, such as Unknown. Callers
+        /// must pass LifeBenefit, MultipleBenefit or DeathBenefit; for example, MultipleBenefit gives S.
         /// </summary>
         public EtpCodeType GetDefaultEtpCodeTypeForEtpBenefitType(EtpBenefitType etpBenefitType) { return (EtpBenefitTypeCodesMap[etpBenefitType]).First(); }
 

@@ -12,7 +12,6 @@ using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.API.Entities.Notification;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.Enums;
-using VALNEVIK.Huxley.API.Models;
 using VALNEVIK.Huxley.API.Services;
 using VALNEVIK.Huxley.API.Services.PayrollAU;
 using VALNEVIK.Huxley.API.ValueObjects;
@@ -28,8 +27,6 @@ using VALNEVIK.Huxley.UI.Controllers.Base;
 using VALNEVIK.Huxley.UI.Controllers.Helpers;
 using VALNEVIK.Huxley.UI.Controllers.OnlineBackupRestore;
 using VALNEVIK.Huxley.UI.Framework.Exception;
-using VALNEVIK.Huxley.UI.Framework.FormsAndCardsUtilities;
-using VALNEVIK.Huxley.UI.Framework.StaticData;
 using VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry;
 using VALNEVIK.Huxley.UI.Model.Facades.Base;
 using VALNEVIK.Huxley.UI.Model.Facades.Cards;
@@ -37,7 +34,6 @@ using VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries;
 using VALNEVIK.Huxley.UI.Resources;
 using VALNEVIK.Huxley.UI.Utilities;
 using VALNEVIK.Huxley.Utilities;
-using Huxley.ARLive.UI.PaymentSummaries.Helpers;
 
 namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 {
@@ -568,8 +564,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
         }
 
         /// <summary>
-        /// Full-time summaries go to both the 2012 family tax benefit form and the 2012 non-benefit
-        /// form. Labour-hire summaries use their own form. Summaries of any other basis are
+        /// Individual summaries go to both the INB form and the ETP (PS1998) form. Labour-hire
+        /// summaries use their own form. Summaries of any other basis are
         /// skipped.
         /// </summary>
         private Dictionary<FormTemplateDefinition, IEnumerable<FormPrintingParams>> CreateOriginalFormsBatch(List<UIEmployeePaymentSummary> employeePaymentEvents, int numberOfCopiesToPrint)
@@ -580,16 +576,16 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 
             foreach (var evt in employeePaymentEvents)
             {
-                AddFormParam(printPs2012FamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.FullTime, FormTemplateType.PaymentSummary2012, numberOfCopiesToPrint);
-                AddFormParam(printPs2012NotFamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.FullTime, FormTemplateType.PaymentSummary2012NotFamilyTaxBenefit, numberOfCopiesToPrint);
-                AddFormParam(printPsLabourHireParms, evt, e => e.EmploymentBasis == EmploymentType.ContractOrLabourHire, FormTemplateType.PaymentSummaryLabourHire, numberOfCopiesToPrint);
+                AddFormParam(printPs2012FamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.Inb, numberOfCopiesToPrint);
+                AddFormParam(printPs2012NotFamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.Ps1998, numberOfCopiesToPrint);
+                AddFormParam(printPsLabourHireParms, evt, e => e.EmploymentBasis == EmploymentType.LabourHire, FormTemplateType.Ps2278, numberOfCopiesToPrint);
             }
 
 
             var formsBatch = new Dictionary<FormTemplateDefinition, IEnumerable<FormPrintingParams>>();
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.PaymentSummary2012, printPs2012FamilyTaxBenefitParms);
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.PaymentSummary2012NotFamilyTaxBenefit, printPs2012NotFamilyTaxBenefitParms);
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.PaymentSummaryLabourHire, printPsLabourHireParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.Inb, printPs2012FamilyTaxBenefitParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps1998, printPs2012NotFamilyTaxBenefitParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps2278, printPsLabourHireParms);
 
             return formsBatch;
         }
@@ -602,15 +598,15 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 
             foreach (var evt in employeePaymentEvents)
             {
-                AddFormParam(printPsAmendmentFamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.FullTime, FormTemplateType.PaymentSummaryAmendment, numberOfCopiesToPrint);
-                AddFormParam(printPsAmendmentNotFamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.FullTime, FormTemplateType.PaymentSummaryAmendmentNotFamilyTaxBenefit, numberOfCopiesToPrint);
-                AddFormParam(printPsAmendmentLabourHireParms, evt, e => e.EmploymentBasis == EmploymentType.ContractOrLabourHire, FormTemplateType.PaymentSummaryLabourHireAmendment, numberOfCopiesToPrint);
+                AddFormParam(printPsAmendmentFamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.InbAsp, numberOfCopiesToPrint);
+                AddFormParam(printPsAmendmentNotFamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.Ps1998Asp, numberOfCopiesToPrint);
+                AddFormParam(printPsAmendmentLabourHireParms, evt, e => e.EmploymentBasis == EmploymentType.LabourHire, FormTemplateType.Ps2278Asp, numberOfCopiesToPrint);
             }
 
             var formsBatch = new Dictionary<FormTemplateDefinition, IEnumerable<FormPrintingParams>>();
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.PaymentSummaryAmendment, printPsAmendmentFamilyTaxBenefitParms);
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.PaymentSummaryAmendmentNotFamilyTaxBenefit, printPsAmendmentNotFamilyTaxBenefitParms);
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.PaymentSummaryLabourHireAmendment, printPsAmendmentLabourHireParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.InbAsp, printPsAmendmentFamilyTaxBenefitParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps1998Asp, printPsAmendmentNotFamilyTaxBenefitParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps2278Asp, printPsAmendmentLabourHireParms);
 
             return formsBatch;
         }
@@ -916,8 +912,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
         public string LabourHireGrossPayments { get; private set; }
 
         /// <summary>
-        /// Builds the verification-page totals from the checked summaries. Business suppliers are
-        /// excluded. Full-time staff count as individuals and contract or labour-hire staff count
+        /// Builds the verification-page totals from the checked summaries. Other bases are
+        /// excluded. Individuals count as individuals and labour-hire workers count
         /// as labour hire. Only positive line amounts count. Amounts are formatted as currency in
         /// the current culture.
         /// </summary>
@@ -942,7 +938,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
             var exemptForeignIncomeId = StandardPaymentSummaryFieldLines.Where(a => a.Name == typeExemptForeignIncome).Select(a => a.Id).Single();
 
 
-            var emps = SelectedEmployeePaymentSummaries.Where(a => a.EmploymentBasis != EmploymentType.BusinessSupplier).ToList();
+            var emps = SelectedEmployeePaymentSummaries.Where(a => a.EmploymentBasis != EmploymentType.Other).ToList();
 
             var individualRecords = 0;
             decimal individualTaxWithheld = 0;
@@ -958,13 +954,13 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 
             foreach (var emp in emps)
             {
-                if (emp.EmploymentBasis == EmploymentType.FullTime || emp.EmploymentBasis == EmploymentType.ContractOrLabourHire)
+                if (emp.EmploymentBasis == EmploymentType.Individual || emp.EmploymentBasis == EmploymentType.LabourHire)
                 {
                     var taxWithheldTotal = emp.ReportableEmployeePaymentSummaryFieldLines.Where(a => a.ReportablePaymentSummaryFieldId == taxWithheldId && a.Amount > 0).ToList();
 
                     if (taxWithheldTotal.Any())
                     {
-                        if (emp.EmploymentBasis == EmploymentType.FullTime)
+                        if (emp.EmploymentBasis == EmploymentType.Individual)
                             individualTaxWithheld += taxWithheldTotal.Sum(a => a.Amount);
                         else
                             labourHireTaxWithheld += taxWithheldTotal.Sum(a => a.Amount);
@@ -974,7 +970,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 
                     if (grossPaymentTotal.Any())
                     {
-                        if (emp.EmploymentBasis == EmploymentType.FullTime)
+                        if (emp.EmploymentBasis == EmploymentType.Individual)
                             individualGrossPayments += grossPaymentTotal.Sum(a => a.Amount);
                         else
                             labourHireGrossPayments += grossPaymentTotal.Sum(a => a.Amount);
@@ -988,7 +984,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                     // other positive line except exempt foreign income and the ETP components.
                     if (taxWithheldTotal.Any() || grossPaymentTotal.Any())
                     {
-                        if (emp.EmploymentBasis == EmploymentType.FullTime)
+                        if (emp.EmploymentBasis == EmploymentType.Individual)
                             individualRecords ++;
                         else
                             labourHireRecords ++;
@@ -996,19 +992,19 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                     else if (amounts.Any())
                     {
                         // single out the ids 33, 34 or 35 so that these records count for the Individuals report
-                        if (emp.EmploymentBasis == EmploymentType.FullTime)
+                        if (emp.EmploymentBasis == EmploymentType.Individual)
                             individualRecords ++;
                     }
                     else if (emp.ReportableEmployeePaymentSummaryFieldLines.Any(r => r.Amount > 0 && r.ReportablePaymentSummaryFieldId != exemptForeignIncomeId && r.ReportablePaymentSummaryFieldId != etpTotalTaxableComponentId && r.ReportablePaymentSummaryFieldId != etpTaxFreeComponentId)
-                        && emp.EmploymentBasis == EmploymentType.FullTime)
+                        && emp.EmploymentBasis == EmploymentType.Individual)
                     {
-                        // this handles the case where someone is full time but is missing all the above cases
+                        // this handles the case where someone is an individual but is missing all the above cases
                         individualRecords ++;
                     }
                 }
 
                 // Labour-hire employees never contribute to the ETP totals.
-                if (emp.EmploymentBasis == EmploymentType.ContractOrLabourHire)
+                if (emp.EmploymentBasis == EmploymentType.LabourHire)
                     continue;
 
                 // ETP gross is the sum of the taxable and tax-free components. One ETP record is
@@ -1310,7 +1306,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
         }
 
         /// <summary>
-        /// Lists only full-time summaries with a fringe benefit or exempt fringe benefit line.
+        /// Lists only individual summaries with a fringe benefit or exempt fringe benefit line.
         /// Built lazily and cleared on reset.
         /// </summary>
         public UIEmployeePaymentSummaryList EmployeePaymentSummaryFringeBenefit
@@ -1324,7 +1320,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                     _employeePaymentSummaryFringeBenefit.SetContext(Context);
                     _employeePaymentSummaryFringeBenefit.SetValidator(factory);
 
-                    var aux = EmployeePaymentSummaries.Where(employeePaymentSummary => employeePaymentSummary.EmploymentBasis == EmploymentType.FullTime);
+                    var aux = EmployeePaymentSummaries.Where(employeePaymentSummary => employeePaymentSummary.EmploymentBasis == EmploymentType.Individual);
                     foreach (var eps in aux)
                     {
                         var lines = eps.ReportableEmployeePaymentSummaryFieldLines;
@@ -1489,7 +1485,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 
             foreach (var x in SelectedEmployeePaymentSummaries)
             {
-                if (x.EmploymentBasis == EmploymentType.FullTime)
+                if (x.EmploymentBasis == EmploymentType.Individual)
                 {
                     // If any reportable amounts are not zero, payment date is required.
                     if (x.ReportableEmployeePaymentSummaryFieldLines.Where(a => a.Name != null && a.Name.IndexOf("ETP", StringComparison.Ordinal) != -1)

@@ -41,23 +41,23 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
             // not apply or is not printable, and those entries are filtered out below.
             return new List<string>()
                        {
-                           GeneratePdfAtProvidedPath(formsFactory, isOriginal ? FormTemplateType.PastDateFullTimeEmployee : FormTemplateType.IetFullTimeEmployee,
-                           employeePaymentEvt, (e) => e.EmploymentBasis == Huxley.API.Entities.EmploymentType.FullTimeEmployee,
+                           GeneratePdfAtProvidedPath(formsFactory, isOriginal ? FormTemplateType.Inb : FormTemplateType.InbAsp,
+                           employeePaymentEvt, (e) => e.EmploymentBasis == Huxley.API.Entities.EmploymentType.Individual,
                            (f) => paymentSummaryNameGenerator.GeneratePaymentSummaryName(f, employeePaymentEvt.EmployeeFullName, year, path, overwriteFile),
                            summaryCounter, context, dataRecord),
 
-                           GeneratePdfAtProvidedPath(formsFactory, isOriginal ? FormTemplateType.PastDatePartTimeEmployee : FormTemplateType.IetPartTimeEmployee,
-                           employeePaymentEvt, (e) => e.EmploymentBasis == Huxley.API.Entities.EmploymentType.PartTimeEmployee,
+                           GeneratePdfAtProvidedPath(formsFactory, isOriginal ? FormTemplateType.Ps2278 : FormTemplateType.Ps2278Asp,
+                           employeePaymentEvt, (e) => e.EmploymentBasis == Huxley.API.Entities.EmploymentType.LabourHire,
                            (f) => paymentSummaryNameGenerator.GeneratePaymentSummaryName(f, employeePaymentEvt.EmployeeFullName, year, path, overwriteFile),
                            summaryCounter, context, dataRecord),
 
-                           GeneratePdfAtProvidedPath(formsFactory, isOriginal ? FormTemplateType.PastDateLabourHireEmployee : FormTemplateType.IetLabourHireEmployee,
-                           employeePaymentEvt, (e) => e.EmploymentBasis == Huxley.API.Entities.EmploymentType.FullTimeEmployee,
+                           GeneratePdfAtProvidedPath(formsFactory, isOriginal ? FormTemplateType.FbtTypeA : FormTemplateType.FbtTypeAsp,
+                           employeePaymentEvt, (e) => e.EmploymentBasis == Huxley.API.Entities.EmploymentType.Individual,
                            (f) => paymentSummaryNameGenerator.GeneratePaymentSummaryName(f, employeePaymentEvt.EmployeeFullName, year, path, overwriteFile),
                            summaryCounter, context, dataRecord),
 
-                           GeneratePdfAtProvidedPath(formsFactory, isOriginal ? FormTemplateType.PastDateClosedEmploymentEmployee : FormTemplateType.IetClosedEmploymentEmployee,
-                           employeePaymentEvt, (e) => e.EmploymentBasis == Huxley.API.Entities.EmploymentType.FullTimeEmployee,
+                           GeneratePdfAtProvidedPath(formsFactory, isOriginal ? FormTemplateType.Ps1998 : FormTemplateType.Ps1998Asp,
+                           employeePaymentEvt, (e) => e.EmploymentBasis == Huxley.API.Entities.EmploymentType.Individual,
                            (f) => paymentSummaryNameGenerator.GeneratePaymentSummaryName(f, employeePaymentEvt.EmployeeFullName, year, path, overwriteFile),
                            summaryCounter, context, dataRecord)
                        }.Where(s => !string.IsNullOrEmpty(s)).ToList();

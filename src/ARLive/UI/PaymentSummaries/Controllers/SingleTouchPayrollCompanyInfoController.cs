@@ -1,9 +1,7 @@
 using System;
 using VALNEVIK.ARLive.UI.PaymentSummaries.Context;
 using VALNEVIK.Huxley.API;
-using VALNEVIK.Huxley.API.Business;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
-using VALNEVIK.Huxley.API.Entities.Validation;
 using VALNEVIK.Huxley.API.Services.PayrollAU;
 using VALNEVIK.Huxley.ApplicationServices.Container.API;
 using VALNEVIK.Huxley.UI.Controllers.Base;

@@ -16,7 +16,6 @@ using VALNEVIK.Huxley.UI.API.Enums;
 using VALNEVIK.Huxley.UI.Controls.External;
 using VALNEVIK.Huxley.UI.Forms.BaseForms;
 using VALNEVIK.Huxley.UI.Framework.Exception;
-using VALNEVIK.Huxley.UI.Controllers.Utils.Controller;
 using VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries;
 
 namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms

@@ -19,7 +19,6 @@ using VALNEVIK.Huxley.UI.Forms.BaseForms;
 using VALNEVIK.Huxley.UI.Resources;
 using VALNEVIK.Huxley.UI.Utilities;
 using VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries;
-using VALNEVIK.Huxley.UI.Model.Facades.Payroll.ProcessPayroll.ARLive;
 
 namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 {
@@ -284,7 +283,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                             break;
                         }
                     }
-                    var message = string.Format(Resources.Languages.Enum_ValidationCodes_PaymentSummary_NameablePaymentSummaryFieldRequiresDescription, paymentType);
+                    var message = string.Format(Languages.Enum_ValidationCodes_PaymentSummary_NameablePaymentSummaryFieldRequiresDescription, paymentType);
                     MessageBoxAlert.Show(MessageBoxAlertType.Error, message);
 
                     if (epsLine != null)
@@ -305,8 +304,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                 }
                 if (huxleyValidationException.ValidationResults.Any(a => a.PropertyName == "PaymentDate"))
                 {
-                    var message = string.Format(Resources.Languages.Enum_ValidationCodes_EtpDetails_PaymentDateOutsideCurrentPayrollYear, Controller.PayrollYearStartDate.ToString("d"), Controller.PayrollYearEndDate.ToString("d"));
-                    MessageBoxAlert.Show(MessageBoxAlertType.Error, message, MessageBoxAlertButtons.Ok);
+                    var message = string.Format(Languages.Enum_ValidationCodes_EtpDetails_PaymentDateOutsideCurrentPayrollYear, Controller.PayrollYearStartDate.ToString("d"), Controller.PayrollYearEndDate.ToString("d"));
+                    MessageBoxAlert.Show(MessageBoxAlertType.Error, message, MessageBoxAlertButtons.OK);
                     return true;
                 }
                 // Tax file number errors are swallowed here because ValidateTFN has already
@@ -324,8 +323,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             // handler runs.
             if (result.PropertyName == "PaymentDate")
             {
-                var message = string.Format(Resources.Languages.Enum_ValidationCodes_EtpDetails_PaymentDateOutsideCurrentPayrollYear, Controller.PayrollYearStartDate.ToString("d"), Controller.PayrollYearEndDate.ToString("d"));
-                MessageBoxAlert.Show(MessageBoxAlertType.Error, message, MessageBoxAlertButtons.Ok);
+                var message = string.Format(Languages.Enum_ValidationCodes_EtpDetails_PaymentDateOutsideCurrentPayrollYear, Controller.PayrollYearStartDate.ToString("d"), Controller.PayrollYearEndDate.ToString("d"));
+                MessageBoxAlert.Show(MessageBoxAlertType.Error, message, MessageBoxAlertButtons.OK);
             }
             else
             {
@@ -863,7 +862,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                         // The value is set on the model directly, so the editor must re-read it
                         // from its data source before it shows the copied date.
                         calPaymentDate.ReadValueFromDataSource();
-                        SetBlinkyMessage(calPaymentDate, "The termination date has been copied from the employee’s card. If required, change the date. Click OK to save.", Severity.Info);
+                        SetBlinkyMessage(calPaymentDate, "The termination date has been copied from the employee’s card. If required, change the date. Click OK to save.", Severity.Information);
                     }
                 }
 
@@ -925,17 +924,17 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             // result's own text. An empty message counts as passing.
             switch (error.PrimaryCode)
             {
-                case UIValidationCode.ValidationCode_PaymentSummary_InvalidTerminationAndRedundancyAmountsForLumpSumA:
-                    message = Resources.Languages.Enum_ValidationCodes_PaymentSummary_InvalidTerminationAndRedundancyAmountsForLumpSumA;
+                case UIValidationCode.PaymentSummary_InvalidTerminationAndRedundancyAmountsForLumpSumA:
+                    message = Languages.Enum_ValidationCodes_PaymentSummary_InvalidTerminationAndRedundancyAmountsForLumpSumA;
                     break;
-                case UIValidationCode.ValidationCode_PaymentSummary_TaxGreaterThanTaxableAmounts:
-                    message = Resources.Languages.Enum_ValidationCodes_PaymentSummary_TaxGreaterThanTaxableAmounts;
+                case UIValidationCode.PaymentSummary_TaxGreaterThanTaxableAmounts:
+                    message = Languages.Enum_ValidationCodes_PaymentSummary_TaxGreaterThanTaxableAmounts;
                     break;
-                case UIValidationCode.ValidationCode_PaymentSummary_ETPTaxGreaterThanETPTaxableAmounts:
-                    message = Resources.Languages.Enum_ValidationCodes_PaymentSummary_ETPTaxGreaterThanETPTaxableAmounts;
+                case UIValidationCode.PaymentSummary_ETPTaxGreaterThanETPTaxableAmounts:
+                    message = Languages.Enum_ValidationCodes_PaymentSummary_ETPTaxGreaterThanETPTaxableAmounts;
                     break;
-                case UIValidationCode.ValidationCode_PaymentSummary_ETPTaxFreeAmountWithoutETPTaxableAmount:
-                    message = Resources.Languages.Enum_ValidationCodes_PaymentSummary_ETPTaxFreeAmountWithoutETPTaxableAmount;
+                case UIValidationCode.PaymentSummary_ETPTaxFreeAmountWithoutETPTaxableAmount:
+                    message = Languages.Enum_ValidationCodes_PaymentSummary_ETPTaxFreeAmountWithoutETPTaxableAmount;
                     break;
                 default:
                     message = error.GetLocalisedText(Controller.ProductProfile);
@@ -943,7 +942,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             }
             if (!string.IsNullOrEmpty(message))
             {
-                MessageBoxAlert.Show(MessageBoxAlertType.Error, message, MessageBoxAlertButtons.Ok);
+                MessageBoxAlert.Show(MessageBoxAlertType.Error, message, MessageBoxAlertButtons.OK);
                 return false;
             }
             return true;
@@ -1033,7 +1032,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 
             if (etpBenefitType == EtpBenefitType.MultipleBenefit)
             {
-                SetBlinkyMessage(cmbBenefitType, Resources.Languages.EmployeePaymentSummaryInformation_BenefitTypeMultiple_Information, Severity.Info);
+                SetBlinkyMessage(cmbBenefitType, Languages.EmployeePaymentSummaryInformation_BenefitTypeMultiple_Information, Severity.Information);
             }
             else
             {

@@ -14,9 +14,6 @@ using VALNEVIK.Huxley.UI.Resources;
 using VALNEVIK.Huxley.UI.Controls.External;
 using VALNEVIK.Huxley.UI.Controls.Standard;
 using VALNEVIK.Huxley.ApplicationServices.Container.API;
-using VALNEVIK.Huxley.ApplicationServices.Container.Payroll.PaymentSummaries;
-using VALNEVIK.ARLive.UI.PaymentSummaries.Model;
-using VALNEVIK.Huxley.ApplicationServices.Container.API.Card;
 
 
 namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
@@ -113,8 +110,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         {
             if (employeeSummary != null)
             {
-                EntityInfo entityInfo = new EntityInfo(typeof(UICard), employeeSummary.EmployeeId, EditMode.ADD_UPDATE, new object[] { CardType.EMPLOYEE });
-                this.UIViewPresenter.ShowUIView(UIViewType.CARD_DETAIL, entityInfo);
+                EntityInfo entityInfo = new EntityInfo(typeof(UICard), employeeSummary.EmployeeId, EditMode.ADD_UPDATE, new object[] { CardType.Employee });
+                this.UIViewPresenter.ShowUIView(UIViewType.CardDetails, entityInfo);
 
             }
         }

@@ -64,7 +64,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 
 				if (showAsDialog)
 				{
-					UIViewPresenter.ShowUIViewDialog(Huxley.UI.API.Base.UIViewType.Employee, employeeInfo);
+					UIViewPresenter.ShowUIViewDialog(Huxley.UI.API.Base.UIViewType.CardDetails, employeeInfo);
 
 					// After the employee dialog closes, data is reloaded and the grid rebound so
 					// that edits made in the employee record show here.
@@ -80,7 +80,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 				{
 					// The non-dialog path opens the employee view without waiting, so no reload
 					// follows.
-					UIViewPresenter.ShowUIView(Huxley.UI.API.Base.UIViewType.Employee, employeeInfo);
+					UIViewPresenter.ShowUIView(Huxley.UI.API.Base.UIViewType.CardDetails, employeeInfo);
 				}
 			}
 		}

@@ -4,20 +4,17 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using VALNEVIK.Brivodex.API.Payroll.PaymentSummaries.IO.Modules;
 using VALNEVIK.ARLive.UI.PaymentSummaries.Controllers;
 using VALNEVIK.ARLive.UI.PaymentSummaries.Models;
 using VALNEVIK.ARLive.UI.PaymentSummaries.Resources;
-using VALNEVIK.Brivodex.UI.API.Base;
-using VALNEVIK.Brivodex.UI.Controllers.Helpers;
-using VALNEVIK.Brivodex.UI.Controls.External;
-using VALNEVIK.Brivodex.UI.Forms.BaseForms;
-using VALNEVIK.Brivodex.UI.Model.Facades.Common;
-using VALNEVIK.Brivodex.UI.Model.Facades.Payroll.PaymentSummaries;
-using VALNEVIK.Brivodex.UI.Resources;
-using VALNEVIK.Brivodex.UI.Utilities;
-using VALNEVIK.Brivodex.UI.Forms.BaseForms.BaseViewContainer;
-using VALNEVIK.Brivodex.UI.Framework.Utilities.EventPublisher;
+using VALNEVIK.Huxley.UI.API.Base;
+using VALNEVIK.Huxley.UI.Controllers.Helpers;
+using VALNEVIK.Huxley.UI.Controls.External;
+using VALNEVIK.Huxley.UI.Forms.BaseForms;
+using VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries;
+using VALNEVIK.Huxley.UI.Resources;
+using VALNEVIK.Huxley.UI.Utilities;
+using VALNEVIK.Huxley.UI.Framework.Utilities.EventPublisher;
 
 namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 {
@@ -273,7 +270,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             return Controller.SelectedEmployeePaymentSummaries;
         }
 
-        public bool ValidatePrintable(UIEmployeePaymentSummary employeePaymentSummary, Brivodex.RF.API.FormTemplates.FormTemplateType templateType)
+        public bool ValidatePrintable(UIEmployeePaymentSummary employeePaymentSummary, Huxley.RF.API.FormTemplates.FormTemplateType templateType)
         {
             return Controller.ValidatePrintable(employeePaymentSummary, templateType);
         }
@@ -395,21 +392,21 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            this.lblPageTitle = new VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel();
-            this.btnSave = new VALNEVIK.Brivodex.UI.Controls.External.ExtSimpleButton();
-            this.btnPrint = new VALNEVIK.Brivodex.UI.Controls.External.ExtSimpleButton();
-            this.grdPaymentSummaryReview = new VALNEVIK.Brivodex.UI.Controls.External.ExtGridControl();
-            this.grdvPaymentSummaryReview = new VALNEVIK.Brivodex.UI.Controls.External.ExtGridView();
-            this.grdColEmployee = new VALNEVIK.Brivodex.UI.Controls.External.ExtGridColumn();
-            this.grdColTaxFileNo = new VALNEVIK.Brivodex.UI.Controls.External.ExtGridColumn();
+            this.lblPageTitle = new VALNEVIK.Huxley.UI.Controls.Standard.StaLabel();
+            this.btnSave = new VALNEVIK.Huxley.UI.Controls.External.ExtSimpleButton();
+            this.btnPrint = new VALNEVIK.Huxley.UI.Controls.External.ExtSimpleButton();
+            this.grdPaymentSummaryReview = new VALNEVIK.Huxley.UI.Controls.External.ExtGridControl();
+            this.grdvPaymentSummaryReview = new VALNEVIK.Huxley.UI.Controls.External.ExtGridView();
+            this.grdColEmployee = new VALNEVIK.Huxley.UI.Controls.External.ExtGridColumn();
+            this.grdColTaxFileNo = new VALNEVIK.Huxley.UI.Controls.External.ExtGridColumn();
             this.pnlAmendment = new System.Windows.Forms.Panel();
-            this.lnkLearnAbout = new VALNEVIK.Brivodex.UI.Controls.Standard.StaLinkLabel();
-            this.lblAmendmentHeading = new VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel();
-            this.radAmendedPaySummary = new VALNEVIK.Brivodex.UI.Controls.Standard.StaRadioButton();
-            this.radOriginalPaySummary = new VALNEVIK.Brivodex.UI.Controls.Standard.StaRadioButton();
-            this.lblMessage1 = new VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel();
-            this.lblMessage2 = new VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel();
-            this.staLabel1 = new VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel();
+            this.lnkLearnAbout = new VALNEVIK.Huxley.UI.Controls.Standard.StaLinkLabel();
+            this.lblAmendmentHeading = new VALNEVIK.Huxley.UI.Controls.Standard.StaLabel();
+            this.radAmendedPaySummary = new VALNEVIK.Huxley.UI.Controls.Standard.StaRadioButton();
+            this.radOriginalPaySummary = new VALNEVIK.Huxley.UI.Controls.Standard.StaRadioButton();
+            this.lblMessage1 = new VALNEVIK.Huxley.UI.Controls.Standard.StaLabel();
+            this.lblMessage2 = new VALNEVIK.Huxley.UI.Controls.Standard.StaLabel();
+            this.staLabel1 = new VALNEVIK.Huxley.UI.Controls.Standard.StaLabel();
             ((System.ComponentModel.ISupportInitialize)(this.AccountGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TaxGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CardGridLookupEditor)).BeginInit();
@@ -529,8 +526,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             this.grdvPaymentSummaryReview.OptionsView.ShowIndicator = false;
             this.grdvPaymentSummaryReview.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.grdColEmployee, DevExpress.Data.ColumnSortOrder.Ascending)});
-            this.grdvPaymentSummaryReview.DrillDownClicked += new VALNEVIK.Brivodex.UI.Controls.External.DrilldownClickedEventHandler(this.grdvPaymentSummaryReview_DrillDownClicked);
-            this.grdvPaymentSummaryReview.CheckColumnCheckedChanged += new VALNEVIK.Brivodex.UI.Controls.External.CheckedChangedEventHandler(this.grdvPaymentSummaryReview_CheckColumnCheckedChanged);
+            this.grdvPaymentSummaryReview.DrillDownClicked += new VALNEVIK.Huxley.UI.Controls.External.DrilldownClickedEventHandler(this.grdvPaymentSummaryReview_DrillDownClicked);
+            this.grdvPaymentSummaryReview.CheckColumnCheckedChanged += new VALNEVIK.Huxley.UI.Controls.External.CheckedChangedEventHandler(this.grdvPaymentSummaryReview_CheckColumnCheckedChanged);
             // 
             // grdColEmployee
             // 
@@ -679,7 +676,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             this.PageText = "Review the Payment Summaries";
             this.Size = new System.Drawing.Size(530, 515);
             this.WindowHelpContextID = 6;
-            this.WindowHelpID = VALNEVIK.Brivodex.UI.API.Base.WindowID.PaymentSummaryReview;
+            this.WindowHelpID = VALNEVIK.Huxley.UI.API.Base.WindowID.PaymentSummaryReview;
             ((System.ComponentModel.ISupportInitialize)(this.AccountGridLookupEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TaxGridLookupEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.CardGridLookupEditor)).EndInit();
@@ -705,21 +702,21 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         #endregion
 
         private System.ComponentModel.IContainer components;
-        private VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel lblPageTitle;
-        private VALNEVIK.Brivodex.UI.Controls.External.ExtSimpleButton btnSave;
-        private VALNEVIK.Brivodex.UI.Controls.External.ExtSimpleButton btnPrint;
-        private VALNEVIK.Brivodex.UI.Controls.External.ExtGridControl grdPaymentSummaryReview;
-        private VALNEVIK.Brivodex.UI.Controls.External.ExtGridView grdvPaymentSummaryReview;
-        private VALNEVIK.Brivodex.UI.Controls.External.ExtGridColumn grdColEmployee;
-        private VALNEVIK.Brivodex.UI.Controls.External.ExtGridColumn grdColTaxFileNo;
+        private VALNEVIK.Huxley.UI.Controls.Standard.StaLabel lblPageTitle;
+        private VALNEVIK.Huxley.UI.Controls.External.ExtSimpleButton btnSave;
+        private VALNEVIK.Huxley.UI.Controls.External.ExtSimpleButton btnPrint;
+        private VALNEVIK.Huxley.UI.Controls.External.ExtGridControl grdPaymentSummaryReview;
+        private VALNEVIK.Huxley.UI.Controls.External.ExtGridView grdvPaymentSummaryReview;
+        private VALNEVIK.Huxley.UI.Controls.External.ExtGridColumn grdColEmployee;
+        private VALNEVIK.Huxley.UI.Controls.External.ExtGridColumn grdColTaxFileNo;
         private System.Windows.Forms.Panel pnlAmendment;
-        private VALNEVIK.Brivodex.UI.Controls.Standard.StaRadioButton radAmendedPaySummary;
-        private VALNEVIK.Brivodex.UI.Controls.Standard.StaRadioButton radOriginalPaySummary;
-        private VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel lblMessage1;
-        private VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel lblAmendmentHeading;
-        private VALNEVIK.Brivodex.UI.Controls.Standard.StaLinkLabel lnkLearnAbout;
-        private VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel lblMessage2;
-        private VALNEVIK.Brivodex.UI.Controls.Standard.StaLabel staLabel1;
+        private VALNEVIK.Huxley.UI.Controls.Standard.StaRadioButton radAmendedPaySummary;
+        private VALNEVIK.Huxley.UI.Controls.Standard.StaRadioButton radOriginalPaySummary;
+        private VALNEVIK.Huxley.UI.Controls.Standard.StaLabel lblMessage1;
+        private VALNEVIK.Huxley.UI.Controls.Standard.StaLabel lblAmendmentHeading;
+        private VALNEVIK.Huxley.UI.Controls.Standard.StaLinkLabel lnkLearnAbout;
+        private VALNEVIK.Huxley.UI.Controls.Standard.StaLabel lblMessage2;
+        private VALNEVIK.Huxley.UI.Controls.Standard.StaLabel staLabel1;
 
         void IAllowReinjectOfData.ReinjectParentData(IController controller)
         {

@@ -11,7 +11,6 @@ using VALNEVIK.Huxley.UI.Controls.External;
 using VALNEVIK.Huxley.UI.Controls.Standard;
 using VALNEVIK.Huxley.UI.Forms.BaseForms;
 using System.Windows.Forms;
-using VALNEVIK.Huxley.UI.Model.Interfaces;
 using VALNEVIK.Huxley.UI.Utilities;
 using DevExpress.XtraEditors;
 using System.Collections.Generic;

@@ -1,15 +1,12 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using VALNEVIK.ARLive.UI.PaymentSummaries.Controllers;
-using VALNEVIK.Huxley.IAPI.Service;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.UI.API.Enums;
 using VALNEVIK.Huxley.UI.Controls.External;
 using VALNEVIK.Huxley.UI.Controls.Standard;
 using VALNEVIK.Huxley.UI.Forms.BaseForms;
-using VALNEVIK.Huxley.UI.Forms.UINotifications;
 using VALNEVIK.Huxley.UI.Resources;
-using VALNEVIK.Huxley.Utilities.Reactive;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

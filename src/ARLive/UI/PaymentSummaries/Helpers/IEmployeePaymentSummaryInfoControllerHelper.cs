@@ -2,7 +2,6 @@ using VALNEVIK.ARLive.UI.PaymentSummaries.Controllers;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.UI.Model.Facades.Cards.EmployeePayroll;
 using VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries;
-using VALNEVIK.Huxley.UI.Model.Managers;
 
 namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 {

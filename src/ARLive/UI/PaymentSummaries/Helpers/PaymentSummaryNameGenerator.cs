@@ -34,28 +34,28 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 
             switch (formType)
             {
-                case FormTemplateType.OriginalPaymentSummary:
+                case FormTemplateType.Inb:
                     name = GenerateOriginalName(result, year);
                     break;
-                case FormTemplateType.OriginalLumpSumHPaymentSummary:
+                case FormTemplateType.Ps2278:
                     name = GenerateOriginalLhName(result, year);
                     break;
-                case FormTemplateType.OriginalETPPaymentSummary:
+                case FormTemplateType.Ps1998:
                     name = GenerateOriginalEtpName(result, year);
                     break;
-                case FormTemplateType.AmendedPaymentSummary:
+                case FormTemplateType.InbAsp:
                     name = GenerateAmendedName(result, year);
                     break;
-                case FormTemplateType.AmendedLumpSumHPaymentSummary:
+                case FormTemplateType.Ps2278Asp:
                     name = GenerateAmendedLhName(result, year);
                     break;
-                case FormTemplateType.AmendedETPPaymentSummary:
+                case FormTemplateType.Ps1998Asp:
                     name = GenerateAmendedEtpName(result, year);
                     break;
-                case FormTemplateType.OriginalFBTPaymentSummary:
+                case FormTemplateType.FbtTypeA:
                     name = GenerateOriginalFbtName(result, year);
                     break;
-                case FormTemplateType.AmendedFBTPaymentSummary:
+                case FormTemplateType.FbtTypeAsp:
                     name = GenerateAmendedFbtName(result, year);
                     break;
             }

@@ -255,7 +255,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 			// accepted.
 			if (terminationAmount > 0 && redundancy > 0)
 			{
-				return new UIValidationResult(employeePaymentSummary, string.Empty, Severity.Warning, UIValidationCode.TerminationAndRedundancyAmount, null, UIViewType.TaxationStatementEditor);
+				return new UIValidationResult(employeePaymentSummary, string.Empty, Severity.Warning, UIValidationCode.PaymentSummary_InvalidTerminationAndRedundancyAmountsForLumpSumA, null, UIViewType.TaxationStatementEditor);
 			}
 
 			return null;
@@ -272,7 +272,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 				return null;
 			}
 
-			return new UIValidationResult(employeePaymentSummary, string.Empty, Severity.Warning, UIValidationCode.TaxAmountGreaterThanTaxableAmount, null, UIViewType.TaxationStatementEditor);
+			return new UIValidationResult(employeePaymentSummary, string.Empty, Severity.Warning, UIValidationCode.PaymentSummary_TaxGreaterThanTaxableAmounts, null, UIViewType.TaxationStatementEditor);
 		}
 
 		public IUIValidationResult ValidateEtpTaxGreaterThanEtpTaxableAmounts(IUIContext context, IUIEmployeePaymentSummary employeePaymentSummary, IElectronicReportingSpecificationDataTemplate dataTemplate, decimal etpTaxableComponent)
@@ -284,7 +284,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 				return null;
 			}
 
-			return new UIValidationResult(employeePaymentSummary, string.Empty, Severity.Warning, UIValidationCode.EtpTaxGreaterThanEtpTaxableAmount, null, UIViewType.TaxationStatementEditor);
+			return new UIValidationResult(employeePaymentSummary, string.Empty, Severity.Warning, UIValidationCode.PaymentSummary_ETPTaxGreaterThanETPTaxableAmounts, null, UIViewType.TaxationStatementEditor);
 		}
 
 		public IUIValidationResult ValidateEtpTaxFreeAmountWithoutEtpTaxableAmount(IUIContext context, IUIEmployeePaymentSummary employeePaymentSummary, IElectronicReportingSpecificationDataTemplate dataTemplate, decimal etpTaxableComponent)
@@ -295,7 +295,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 			// Negative amounts are already read as zero.
 			if (etpTaxFreeComponent > 0 && etpTaxableComponent == 0)
 			{
-				return new UIValidationResult(employeePaymentSummary, string.Empty, Severity.Warning, UIValidationCode.EtpTaxFreeAmountWithoutEtpTaxableAmount, null, UIViewType.TaxationStatementEditor);
+				return new UIValidationResult(employeePaymentSummary, string.Empty, Severity.Warning, UIValidationCode.PaymentSummary_ETPTaxFreeAmountWithoutETPTaxableAmount, null, UIViewType.TaxationStatementEditor);
 			}
 
 			return null;
@@ -305,7 +305,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 		{
 			if (!ValidateMinimumFringeBenefitAmount(reportedAmount))
 			{
-				return new UIValidationResult(fringeBenefitEmployeePaymentSummaryField, string.Empty, Severity.Warning, UIValidationCode.MinimumAmountForDisplayingFbtFringeBenefitData, null, UIViewType.TaxationStatementEditor);
+				return new UIValidationResult(fringeBenefitEmployeePaymentSummaryField, string.Empty, Severity.Warning, UIValidationCode.EmployeePaymentSummary_FringeBenefitAmountMinimum, null, UIViewType.TaxationStatementEditor);
 			}
 
 			return null;
@@ -362,7 +362,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 					item.GeneratedDescription = line.Description;
 
 					// On labour hire forms only gross, tax withheld and reportable superannuation
-					// lines are kept; continue skips the salary and wages rules below.
+					// lines are kept; continue skips the individual rules below.
 					if (formType == FormTemplateType.Ps2278 || formType == FormTemplateType.Ps2278Asp)
 					{
 						if (employeePaymentSummary.EmploymentBasis == EmploymentType.LabourHire)
@@ -378,11 +378,11 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 						}
 					}
 
-					// When the basis is salary and wages, the ETP form keeps only lines whose
+					// When the basis is individual, the ETP form keeps only lines whose
 					// names contain "ETP" and the INB form keeps only the others. Other bases and
 					// other forms keep no lines, so they are never printable unless the FBT check
 					// above returned true.
-					if (employeePaymentSummary.EmploymentBasis == EmploymentType.SalaryAndWages)
+					if (employeePaymentSummary.EmploymentBasis == EmploymentType.Individual)
 					{
 						if (formType == FormTemplateType.Ps1998 || formType == FormTemplateType.Ps1998Asp)
 						{

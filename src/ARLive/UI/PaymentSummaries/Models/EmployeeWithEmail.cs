@@ -3,7 +3,6 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Models
     using System;
     using VALNEVIK.Huxley.API.Entities;
     using VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries;
-    using VALNEVIK.Huxley.UI.Model.Facades.Payroll.ProcessPayroll.ARLive;
 
     /// <summary>
     /// Represents a Employee details for UI showcasing resend flow.

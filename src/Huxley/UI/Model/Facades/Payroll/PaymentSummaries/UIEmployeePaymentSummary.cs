@@ -1,4 +1,3 @@
-using VALNEVIK.Huxley.API.Core.BusinessTypes;
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.Enums;
@@ -9,7 +8,6 @@ using VALNEVIK.Huxley.API.ValueObjects;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.UI.Framework.Attributes;
 using VALNEVIK.Huxley.UI.Model.Facades.Base;
-using VALNEVIK.Huxley.UI.Model.Facades.Payroll.ProcessPayroll.ARLive;
 using VALNEVIK.Huxley.Utilities;
 using System;
 using System.Collections.Generic;

@@ -18,8 +18,8 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
         public static int EtpCodeTypeDeathBenefitEnumOffset = 4;
         public static int EtpCodeTypeMultipleBenefitEnumOffset = 2;
 
-        private static readonly EtpCodeType[] LifeBenefitEtpCodes = { EtpCodeType.None, EtpCodeType.LifeBenefit };
-        private static readonly EtpCodeType[] MultipleBenefitEtpCodes = { EtpCodeType.MultipleBenefitAccumulated, EtpCodeType.MultipleBenefitPre83 };
+        private static readonly EtpCodeType[] LifeBenefitEtpCodes = { EtpCodeType.R, EtpCodeType.O };
+        private static readonly EtpCodeType[] MultipleBenefitEtpCodes = { EtpCodeType.S, EtpCodeType.P };
         #endregion
 
         #region Private Fields
@@ -168,7 +168,7 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
         }
 
         /// <summary>
-        /// None and LifeBenefit map to life benefit, the two multiple-benefit codes map to multiple
+        /// R and O map to life benefit, the two multiple-benefit codes map to multiple
         /// benefit, and every other code counts as a death benefit.
         /// </summary>
         private static EtpBenefitType GetEtpBenefitTypeFromEtpCode(EtpCodeType etpCode)
@@ -203,9 +203,9 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
             set 
             {
                 _benefitType = value;
-                // Choosing None also clears the code; otherwise the getter would derive the old
+                // Choosing Unknown also clears the code; otherwise the getter would derive the old
                 // type again from the code that is still stored.
-                if (value == EtpBenefitType.None)
+                if (value == EtpBenefitType.Unknown)
                 {
                     EtpCode = null;
                 }

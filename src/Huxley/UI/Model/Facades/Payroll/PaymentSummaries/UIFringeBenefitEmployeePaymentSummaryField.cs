@@ -3,7 +3,7 @@ using VALNEVIK.Huxley.Utilities;
 
 namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
 {
-    public class UIFringeBenefitEmployeePaymentSummaryField : UIReportableEmployeePaymentSummaryField
+    public class UIFringeBenefitEmployeePaymentSummaryField : UIReportableEmployeePaymentSummaryField, IUIFringeBenefitEmployeePaymentSummaryField
     {
         public UIFringeBenefitEmployeePaymentSummaryField(IFringeBenefitEmployeePaymentSummaryField fringeBenefitEmployeePaymentSummaryField)
             : base(fringeBenefitEmployeePaymentSummaryField) { }

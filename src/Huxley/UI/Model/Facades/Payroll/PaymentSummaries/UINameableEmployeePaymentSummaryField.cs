@@ -1,5 +1,4 @@
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
-using VALNEVIK.Huxley.UI.Model.Facades.Payroll.Core;
 using VALNEVIK.Huxley.Utilities;
 
 namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries

@@ -1,6 +1,5 @@
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.UI.API.Base;
-using VALNEVIK.Huxley.UI.Model.Facades.Payroll.Core;
 using VALNEVIK.Huxley.Utilities;
 
 namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries

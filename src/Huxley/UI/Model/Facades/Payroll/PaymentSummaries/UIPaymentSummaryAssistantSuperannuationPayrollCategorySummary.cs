@@ -1,30 +1,19 @@
 using System;
 using System.Collections.Generic;
-using VALNEVIK.Huxley.API.Core.Repositories.Queries;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.API.Enums.Payroll;
-using VALNEVIK.Huxley.API.Services.Payroll;
-using VALNEVIK.Huxley.API.Services.PaysProcessing.SuperFunds;
 using VALNEVIK.Huxley.API.Services.PayrollAU;
 using VALNEVIK.Huxley.API.ValueObjects;
-using VALNEVIK.Huxley.RestFramework.Data;
-using VALNEVIK.Huxley.Security.Permissions;
 using VALNEVIK.Huxley.UI.API;
 using VALNEVIK.Huxley.UI.API.Base;
-using VALNEVIK.Huxley.UI.API.Core.Repositories.Queries;
-using VALNEVIK.Huxley.UI.API.ObjectQueries;
 using VALNEVIK.Huxley.UI.API.Services;
-using VALNEVIK.Huxley.UI.Messages;
 using VALNEVIK.Huxley.UI.Model.Facades.Base;
-using VALNEVIK.Huxley.UI.Model.SearchCriteria.DateRanges;
-using VALNEVIK.Huxley.UI.Model.SearchCriteria.Payroll;
 using VALNEVIK.Huxley.UI.Resources;
 using VALNEVIK.Huxley.UtilityFramework.DependencyInjection;
 
 using SuperannuationPayrollCategoryType = VALNEVIK.Huxley.API.Enums.SuperannuationPaymentSummaryFieldPayrollCategoryType;
 using IUISuperannuationFund = VALNEVIK.Huxley.UI.Model.Facades.PaysProcessing.IUISuperannuationFund;
-using ISuperannuationFund = VALNEVIK.Huxley.API.Entities.PaysProcessing.ISuperannuationFund;
 
 namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
 {

@@ -1,18 +1,15 @@
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.Enums;
-using VALNEVIK.Huxley.API.Core.Repositories.Queries;
 using VALNEVIK.Huxley.API.Enums.Payroll;
 using VALNEVIK.Huxley.API.Services.PayrollAU;
 using VALNEVIK.Huxley.API.ValueObjects;
 using VALNEVIK.Huxley.UI.Model.Facades.PaysProcessing;
 using VALNEVIK.Huxley.UI.API;
 using VALNEVIK.Huxley.UI.API.Base;
-using VALNEVIK.Huxley.UI.API.Base.BusinessRules;
 using VALNEVIK.Huxley.UI.API.Services;
 using VALNEVIK.Huxley.UI.Framework.BusinessRules;
 using VALNEVIK.Huxley.UI.Model.Facades.Base;
-using VALNEVIK.Huxley.UI.Model.Payroll;
 using VALNEVIK.Huxley.UtilityFramework.DependencyInjection;
 
 namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries

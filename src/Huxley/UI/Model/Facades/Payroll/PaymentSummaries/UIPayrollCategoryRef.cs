@@ -1,7 +1,6 @@
 using VALNEVIK.Huxley.API.ValueObjects;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.UI.Model.Facades.Base;
-using VALNEVIK.Huxley.Utilities.Date;
 
 namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
 {

@@ -1,0 +1,10 @@
+namespace VALNEVIK.Huxley.API.Configuration
+{
+    public enum ComplianceRegion
+    {
+        Australia,
+        NewZealand,
+        SouthAfrica,
+        UnitedStates
+    }
+}

@@ -1,0 +1,9 @@
+namespace VALNEVIK.Huxley.API.Core.Validation
+{
+    public enum Severity
+    {
+        Information,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,9 @@
+namespace VALNEVIK.Huxley.API.Entities
+{
+    public enum EmploymentType
+    {
+        Individual,
+        LabourHire,
+        Other
+    }
+}

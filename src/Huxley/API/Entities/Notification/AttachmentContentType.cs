@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.API.Entities.Notification
+{
+    public enum AttachmentContentType
+    {
+        File
+    }
+}

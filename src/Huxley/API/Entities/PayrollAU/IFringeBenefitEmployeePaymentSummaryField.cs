@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.API.Entities.PayrollAU
+{
+    public interface IFringeBenefitEmployeePaymentSummaryField : IReportableEmployeePaymentSummaryField
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.API.Entities.PayrollAU
+{
+    public interface INameableEmployeePaymentSummaryField : IStandardEmployeePaymentSummaryField
+    {
+        string Description { get; set; }
+    }
+}

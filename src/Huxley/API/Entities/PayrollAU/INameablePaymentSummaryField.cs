@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.API.Entities.PayrollAU
+{
+    public interface INameablePaymentSummaryField : IStandardPaymentSummaryField
+    {
+        string Description { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace VALNEVIK.Huxley.API.Entities.PayrollAU
+{
+    public interface IPaymentSummarySession : IEntity
+    {
+        int PayrollYear { get; set; }
+        int ElectronicReportingSpecificationId { get; set; }
+    }
+}

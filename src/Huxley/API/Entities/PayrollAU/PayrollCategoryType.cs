@@ -1,0 +1,10 @@
+namespace VALNEVIK.Huxley.API.Entities.PayrollAU
+{
+    public enum PayrollCategoryType
+    {
+        Wage,
+        Deduction,
+        Tax,
+        Superannuation
+    }
+}

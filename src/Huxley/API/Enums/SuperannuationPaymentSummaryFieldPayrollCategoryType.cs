@@ -1,0 +1,9 @@
+namespace VALNEVIK.Huxley.API.Enums
+{
+    public enum SuperannuationPaymentSummaryFieldPayrollCategoryType
+    {
+        EmployerCompulsory,
+        EmployeeNonCompulsory,
+        SalarySacrifice
+    }
+}

@@ -1,0 +1,8 @@
+namespace VALNEVIK.Huxley.Presentation.API.PresentationEntities
+{
+    public interface ICardLookup : ILookupKey
+    {
+        string Name { get; }
+        string Name2 { get; }
+    }
+}

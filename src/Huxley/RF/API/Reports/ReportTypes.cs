@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.RF.API.Reports
+{
+    public enum ReportTypes
+    {
+        PentanaPaymentSummaryVerificationReport
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace VALNEVIK.Huxley.UI.API.Base
+{
+    /// <summary>
+    /// A notification offered to open views; a view that sets Handled gets refreshed.
+    /// </summary>
+    public class UINotificationArgs : EventArgs
+    {
+        public UINotificationArgs(object notification)
+        {
+            Notification = notification;
+        }
+
+        public object Notification { get; }
+
+        public bool Handled { get; set; }
+    }
+}

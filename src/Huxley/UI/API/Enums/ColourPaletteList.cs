@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.UI.API.Enums
+{
+    public enum ColourPaletteList
+    {
+        None
+    }
+}

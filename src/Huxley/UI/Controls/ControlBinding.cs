@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Reflection;
+using System.Windows.Forms;
+using VALNEVIK.Huxley.API.Core.Validation;
+
+namespace VALNEVIK.Huxley.UI.Controls
+{
+    /// <summary>
+    /// The binding and blinky behind every <see cref="IBindableControl"/>: reads a property path of the
+    /// data object into the control (on bind and whenever an object on the path raises PropertyChanged)
+    /// and writes the control's value back, converted to the property's type, when it changes.
+    /// </summary>
+    public class ControlBinding
+    {
+        private static readonly Icon ErrorIcon = new Icon(SystemIcons.Error, 16, 16);
+        private static readonly Icon WarningIcon = new Icon(SystemIcons.Warning, 16, 16);
+        private static readonly Icon InformationIcon = new Icon(SystemIcons.Information, 16, 16);
+
+        private readonly Control _control;
+        private readonly Func<object> _getValue;
+        private readonly Action<object> _setValue;
+        private readonly List<INotifyPropertyChanged> _sources = new List<INotifyPropertyChanged>();
+        private object _dataSource;
+        private string[] _path;
+        private bool _updating;
+        private ErrorProvider _errorProvider;
+
+        public ControlBinding(Control control, Func<object> getValue, Action<object> setValue)
+        {
+            _control = control;
+            _getValue = getValue;
+            _setValue = setValue;
+            control.Disposed += (s, e) =>
+            {
+                Unsubscribe();
+                _errorProvider?.Dispose();
+            };
+        }
+
+        public string BlinkyMessage { get; private set; }
+
+        public bool Bind(object dataSource, string path)
+        {
+            if (dataSource == null || string.IsNullOrEmpty(path))
+            {
+                return false;
+            }
+            var names = path.Split('.');
+            if (FindProperty(dataSource, names[0]) == null)
+            {
+                return false;
+            }
+            Unsubscribe();
+            _dataSource = dataSource;
+            _path = names;
+            Subscribe();
+            Read();
+            return true;
+        }
+
+        public void Read()
+        {
+            var owner = Owner();
+            var property = owner == null ? null : FindProperty(owner, _path[_path.Length - 1]);
+            if (property != null && property.CanRead)
+            {
+                Run(() => _setValue(property.GetValue(owner, null)));
+            }
+        }
+
+        public void Write()
+        {
+            if (_updating)
+            {
+                return;
+            }
+            var owner = Owner();
+            var property = owner == null ? null : FindProperty(owner, _path[_path.Length - 1]);
+            if (property == null || !property.CanWrite)
+            {
+                return;
+            }
+            object value;
+            try
+            {
+                value = ConvertTo(_getValue(), property.PropertyType);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)
+            {
+                return;
+            }
+            if (!property.CanRead || !Equals(value, property.GetValue(owner, null)))
+            {
+                Run(() => property.SetValue(owner, value, null));
+            }
+        }
+
+        public void SetBlinky(string message, Severity severity)
+        {
+            if (_errorProvider == null)
+            {
+                _errorProvider = new ErrorProvider();
+            }
+            _errorProvider.Icon = severity == Severity.Error ? ErrorIcon
+                : severity == Severity.Warning ? WarningIcon : InformationIcon;
+            BlinkyMessage = message;
+            _errorProvider.SetError(_control, message);
+        }
+
+        public void ClearBlinky()
+        {
+            BlinkyMessage = null;
+            _errorProvider?.SetError(_control, string.Empty);
+        }
+
+        /// <summary>Converts a control value to <paramref name="type"/> (string, numbers, DateTime?, bool, enums from names or indexes).</summary>
+        public static object ConvertTo(object value, Type type)
+        {
+            var target = Nullable.GetUnderlyingType(type) ?? type;
+            if (value == null || value == DBNull.Value || (value as string == string.Empty && target != typeof(string)))
+            {
+                return target == type && type.IsValueType ? Activator.CreateInstance(type) : null;
+            }
+            if (target.IsInstanceOfType(value))
+            {
+                return value;
+            }
+            if (target.IsEnum)
+            {
+                return value is string ? Enum.Parse(target, (string)value) : Enum.ToObject(target, value);
+            }
+            if (target == typeof(string))
+            {
+                return Convert.ToString(value, CultureInfo.CurrentCulture);
+            }
+            return Convert.ChangeType(value, target, CultureInfo.CurrentCulture);
+        }
+
+        private static PropertyInfo FindProperty(object target, string name)
+        {
+            return Array.Find(target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance),
+                p => p.Name == name && p.GetIndexParameters().Length == 0);
+        }
+
+        /// <summary>The object holding the last property of the path, or null when the path is broken.</summary>
+        private object Owner()
+        {
+            if (_path == null)
+            {
+                return null;
+            }
+            var current = _dataSource;
+            for (var i = 0; i < _path.Length - 1 && current != null; i++)
+            {
+                current = FindProperty(current, _path[i])?.GetValue(current, null);
+            }
+            return current;
+        }
+
+        private void Run(Action action)
+        {
+            _updating = true;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                _updating = false;
+            }
+        }
+
+        private void Subscribe()
+        {
+            var current = _dataSource;
+            for (var i = 0; i < _path.Length && current != null; i++)
+            {
+                var notifying = current as INotifyPropertyChanged;
+                if (notifying != null)
+                {
+                    notifying.PropertyChanged += OnSourcePropertyChanged;
+                    _sources.Add(notifying);
+                }
+                current = i < _path.Length - 1 ? FindProperty(current, _path[i])?.GetValue(current, null) : null;
+            }
+        }
+
+        private void Unsubscribe()
+        {
+            _sources.ForEach(s => s.PropertyChanged -= OnSourcePropertyChanged);
+            _sources.Clear();
+        }
+
+        private void OnSourcePropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (_updating || !(string.IsNullOrEmpty(e.PropertyName) || Array.IndexOf(_path, e.PropertyName) >= 0))
+            {
+                return;
+            }
+            Unsubscribe();
+            Subscribe();
+            Read();
+        }
+    }
+}

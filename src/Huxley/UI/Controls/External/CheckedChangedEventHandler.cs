@@ -1,0 +1,4 @@
+namespace VALNEVIK.Huxley.UI.Controls.External
+{
+    public delegate void CheckedChangedEventHandler(object sender, CheckedChangedArgs e);
+}

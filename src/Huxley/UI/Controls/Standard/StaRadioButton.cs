@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace VALNEVIK.Huxley.UI.Controls.Standard
+{
+    public class StaRadioButton : RadioButton
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry
+{
+    public enum ReportInvokeAction
+    {
+        RunReport
+    }
+}

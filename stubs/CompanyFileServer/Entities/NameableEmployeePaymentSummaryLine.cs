@@ -1,0 +1,11 @@
+// Part of the company file server stand-in (stands in for the server that holds company files).
+using VALNEVIK.Huxley.API.Entities.PayrollAU;
+
+namespace VALNEVIK.StandIns.CompanyFileServer.Entities
+{
+    public class NameableEmployeePaymentSummaryLine : StandardEmployeePaymentSummaryLine, INameableEmployeePaymentSummaryField
+    {
+        public override string Kind => "Nameable";
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Part of the company file server stand-in (stands in for the server that holds company files).
+using Newtonsoft.Json;
+using VALNEVIK.Huxley.API.Entities.PayrollAU;
+using VALNEVIK.Huxley.API.Enums;
+
+namespace VALNEVIK.StandIns.CompanyFileServer.Entities
+{
+    public class StandardCategoryRef : IStandardPaymentSummaryFieldPayrollCategoryRef
+    {
+        public int PayrollCategoryId { get; set; }
+        public StandardPaymentSummaryFieldPayrollCategoryType PayrollCategoryTypeEnum { get; set; }
+
+        [JsonIgnore]
+        public int PayrollCategoryTypeEnumAsInt => (int)PayrollCategoryTypeEnum;
+    }
+}

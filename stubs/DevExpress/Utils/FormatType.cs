@@ -1,0 +1,9 @@
+// Stand-in for DevExpress Utils: written on plain WinForms controls.
+namespace DevExpress.Utils
+{
+    public enum FormatType
+    {
+        None,
+        Numeric
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress Utils: written on plain WinForms controls.
+namespace DevExpress.Utils
+{
+    public enum Trimming
+    {
+        Default,
+        None,
+        EllipsisCharacter
+    }
+}

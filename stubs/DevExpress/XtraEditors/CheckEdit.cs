@@ -1,0 +1,75 @@
+// Stand-in for DevExpress XtraEditors: written on plain WinForms controls.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A check box editor: EditValue is a bool, the caption comes from Properties.Caption.</summary>
+    public class CheckEdit : BaseEdit
+    {
+        public CheckEdit()
+        {
+            EditValue = false;
+        }
+
+        public event EventHandler CheckedChanged;
+
+        public event EventHandler CheckStateChanged;
+
+        public new RepositoryItemCheckEdit Properties
+        {
+            get { return (RepositoryItemCheckEdit)base.Properties; }
+        }
+
+        public bool Checked
+        {
+            get { return Equals(EditValue, true); }
+            set { EditValue = value; }
+        }
+
+        public CheckState CheckState
+        {
+            get { return Checked ? CheckState.Checked : CheckState.Unchecked; }
+            set { Checked = value != CheckState.Unchecked; }
+        }
+
+        public override string Text
+        {
+            get { return Properties.Caption; }
+            set { Properties.Caption = value; }
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemCheckEdit();
+        }
+
+        protected override Control CreateInnerControl()
+        {
+            var box = new CheckBox();
+            box.CheckedChanged += (s, e) => TakeValue(box.Checked);
+            return box;
+        }
+
+        protected override void ShowValue()
+        {
+            ((CheckBox)InnerControl).Checked = Checked;
+        }
+
+        protected override void OnEditValueChanged(EventArgs e)
+        {
+            base.OnEditValueChanged(e);
+            CheckedChanged?.Invoke(this, EventArgs.Empty);
+            CheckStateChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal protected override void ApplyProperties()
+        {
+            var box = (CheckBox)InnerControl;
+            box.Text = Properties.Caption;
+            if (Properties.AutoWidth)
+                Width = box.PreferredSize.Width;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress XtraEditors: written on plain WinForms controls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles
+    {
+        Default,
+        NoBorder,
+        Simple
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress XtraEditors: written on plain WinForms controls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum EditValueChangedFiringMode
+    {
+        Default,
+        Buffered
+    }
+}

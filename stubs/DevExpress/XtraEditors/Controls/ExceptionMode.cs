@@ -1,0 +1,11 @@
+// Stand-in for DevExpress XtraEditors: written on plain WinForms controls.
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ExceptionMode
+    {
+        DisplayError,
+        ThrowException,
+        NoAction,
+        Ignore
+    }
+}

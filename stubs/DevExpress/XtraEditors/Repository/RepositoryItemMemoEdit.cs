@@ -1,0 +1,7 @@
+// Stand-in for DevExpress XtraEditors repository items: written on plain WinForms controls.
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+    }
+}

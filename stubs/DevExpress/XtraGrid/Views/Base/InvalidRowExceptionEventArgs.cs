@@ -1,0 +1,29 @@
+// Stand-in for DevExpress XtraGrid: written on plain WinForms controls.
+using System;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+
+    /// <summary>What happens to a row that failed ValidateRow: DisplayError (message, focus stays), NoAction (focus stays), Ignore (focus moves on) or ThrowException.</summary>
+    public class InvalidRowExceptionEventArgs : EventArgs
+    {
+        public InvalidRowExceptionEventArgs(int rowHandle, object row, string errorText)
+        {
+            RowHandle = rowHandle;
+            Row = row;
+            ErrorText = errorText;
+        }
+
+        public int RowHandle { get; }
+
+        public object Row { get; }
+
+        public string ErrorText { get; set; }
+
+        public string WindowCaption { get; set; } = "Error";
+
+        public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
+    }
+}
