@@ -37,7 +37,7 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
             var yearEnd = CompanyFileServer.PayrollYearEnd(session.PayrollYear);
             var records = new List<string>
             {
-                Record("IDENTREGISTER1", A(providerContact?.AbnOrWpn ?? contact.AbnOrWpn, 11), "P", D(yearEnd), "E", "A", "M", A("FPAIVV12.0", 10)),
+                Record("IDENTREGISTER1", N(providerContact?.AbnOrWpn ?? contact.AbnOrWpn, 11), "P", D(yearEnd), "E", "A", "M", A("FPAIVV12.0", 10)),
                 Record("IDENTREGISTER2", A(provider?.CompanyName ?? company.CompanyName, 200), A(providerContact?.Name ?? contact.Name, 38),
                     A(providerContact?.Phone ?? contact.Phone, 15), A(providerContact?.Fax ?? contact.Fax, 15), A(providerContact?.FileReference, 16)),
                 provider == null || providerContact == null
@@ -47,12 +47,12 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
                         N(provider.Postcode, 4), A(provider.Country, 20), A(providerContact.Address1, 38), A(providerContact.Address2, 38),
                         A(providerContact.City, 27), A(providerContact.State, 3), N(providerContact.PostCode, 4), A(providerContact.Country, 20),
                         A(providerContact.Email, 76)),
-                Record("IDENTITY", A(contact.AbnOrWpn, 11), N(contact.AbnBranch, 3), N(session.PayrollYear, 4), A(company.CompanyName, 200),
+                Record("IDENTITY", N(contact.AbnOrWpn, 11), N(contact.AbnBranch, 3), N(session.PayrollYear, 4), A(company.CompanyName, 200),
                     A(company.TradingName, 200), A(company.StreetAddress1, 38), A(company.StreetAddress2, 38), A(company.City, 27), A(company.State, 3),
                     N(company.Postcode, 4), A(company.Country, 20), A(contact.Name, 38), A(contact.Phone, 15), A(contact.Fax, 15)),
                 Record("SOFTWARE", A("COMMERCIAL " + productName, 80))
             };
-            foreach (var summary in _server.File.EmployeePaymentSummaries.Where(s => employeePaymentSummaryIds.Contains(s.Id)))
+            foreach (var summary in _server.SessionSummaries(session.Id).Where(s => employeePaymentSummaryIds.Contains(s.Id)))
             {
                 records.AddRange(PayeeRecords(summary, template, session.PayrollYear));
             }

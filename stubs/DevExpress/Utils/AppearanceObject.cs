@@ -9,7 +9,6 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         private Color _backColor = Color.Empty;
-        private Color _foreColor = Color.Empty;
         private Font _font;
 
         public event EventHandler Changed;
@@ -18,12 +17,6 @@ namespace DevExpress.Utils
         {
             get { return _backColor; }
             set { _backColor = value; OnChanged(); }
-        }
-
-        public Color ForeColor
-        {
-            get { return _foreColor; }
-            set { _foreColor = value; OnChanged(); }
         }
 
         public Font Font
@@ -43,8 +36,6 @@ namespace DevExpress.Utils
         {
             if (!BackColor.IsEmpty)
                 control.BackColor = BackColor;
-            if (!ForeColor.IsEmpty)
-                control.ForeColor = ForeColor;
             if (Font != null)
                 control.Font = Font;
         }

@@ -29,12 +29,6 @@ namespace DevExpress.Utils
             OnChanged();
         }
 
-        protected override void SetItem(int index, T item)
-        {
-            base.SetItem(index, item);
-            OnChanged();
-        }
-
         protected override void ClearItems()
         {
             base.ClearItems();

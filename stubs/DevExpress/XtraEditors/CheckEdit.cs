@@ -28,18 +28,6 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public CheckState CheckState
-        {
-            get { return Checked ? CheckState.Checked : CheckState.Unchecked; }
-            set { Checked = value != CheckState.Unchecked; }
-        }
-
-        public override string Text
-        {
-            get { return Properties.Caption; }
-            set { Properties.Caption = value; }
-        }
-
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemCheckEdit();

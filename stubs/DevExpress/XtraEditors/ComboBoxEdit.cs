@@ -24,18 +24,6 @@ namespace DevExpress.XtraEditors
             set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
         }
 
-        public object SelectedItem
-        {
-            get { return SelectedIndex >= 0 ? EditValue : null; }
-            set { EditValue = value; }
-        }
-
-        public override string Text
-        {
-            get { return InnerControl.Text; }
-            set { EditValue = value; }
-        }
-
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemComboBox();

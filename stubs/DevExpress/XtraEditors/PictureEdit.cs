@@ -5,18 +5,12 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>Shows the Image held as EditValue.</summary>
+    /// <summary>Shows the image held as EditValue.</summary>
     public class PictureEdit : BaseEdit
     {
         public new RepositoryItemPictureEdit Properties
         {
             get { return (RepositoryItemPictureEdit)base.Properties; }
-        }
-
-        public Image Image
-        {
-            get { return EditValue as Image; }
-            set { EditValue = value; }
         }
 
         protected override RepositoryItem CreateRepositoryItem()
@@ -31,7 +25,7 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue()
         {
-            ((PictureBox)InnerControl).Image = Image;
+            ((PictureBox)InnerControl).Image = EditValue as Image;
         }
 
         internal protected override void ApplyProperties()

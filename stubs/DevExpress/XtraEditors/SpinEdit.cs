@@ -30,17 +30,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public override string Text
-        {
-            get { return InnerControl.Text; }
-            set
-            {
-                decimal number;
-                if (decimal.TryParse(value, out number))
-                    EditValue = number;
-            }
-        }
-
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemSpinEdit();
@@ -48,7 +37,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInnerControl()
         {
-            var spin = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, TextAlign = HorizontalAlignment.Right };
+            var spin = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue };
             spin.ValueChanged += (s, e) => TakeValue(spin.Value);
             return spin;
         }

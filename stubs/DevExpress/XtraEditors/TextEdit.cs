@@ -31,7 +31,7 @@ namespace DevExpress.XtraEditors
             var box = new TextBox();
             box.TextChanged += (s, e) =>
             {
-                TakeValue(box.Text);
+                TakeText(box.Text);
                 OnTextChanged(EventArgs.Empty);
             };
             box.KeyPress += OnInnerKeyPress;
@@ -41,6 +41,12 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             InnerControl.Text = Convert.ToString(EditValue);
+        }
+
+        /// <summary>Takes the text the user typed as the value.</summary>
+        protected virtual void TakeText(string text)
+        {
+            TakeValue(text);
         }
 
         internal protected override void ApplyProperties()

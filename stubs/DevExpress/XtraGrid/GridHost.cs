@@ -27,14 +27,9 @@ namespace DevExpress.XtraGrid
 
         public Func<bool, bool> TabHandler { get; set; }
 
-        /// <summary>Tab goes to the view; Enter in an editor posts the value and closes the editor.</summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            if ((keyData & ~Keys.Shift) == Keys.Tab && TabHandler != null)
-                return TabHandler((keyData & Keys.Shift) == 0);
-            if (keyData == Keys.Enter && IsCurrentCellInEditMode)
-                return EndEdit();
-            return base.ProcessDialogKey(keyData);
+            return HandleKey(keyData) || base.ProcessDialogKey(keyData);
         }
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
@@ -44,10 +39,11 @@ namespace DevExpress.XtraGrid
             return base.ProcessDataGridViewKey(e);
         }
 
+        /// <summary>Mono gives Tab, Enter and Escape to the editor itself, so they are caught there too.</summary>
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
-            e.Control.TextChanged -= OnEditingTextChanged;
-            e.Control.TextChanged += OnEditingTextChanged;
+            e.Control.KeyDown -= OnEditorKeyDown;
+            e.Control.KeyDown += OnEditorKeyDown;
             base.OnEditingControlShowing(e);
         }
 
@@ -58,10 +54,23 @@ namespace DevExpress.XtraGrid
             base.OnLeave(e);
         }
 
-        private void OnEditingTextChanged(object sender, EventArgs e)
+        /// <summary>Tab goes to the view; Enter posts the editor's value and closes it, Escape drops the value.</summary>
+        private bool HandleKey(Keys keyData)
         {
-            if (IsCurrentCellInEditMode)
-                NotifyCurrentCellDirty(true);
+            if ((keyData & ~Keys.Shift) == Keys.Tab && TabHandler != null)
+                return TabHandler((keyData & Keys.Shift) == 0);
+            if (keyData == Keys.Escape && IsCurrentCellInEditMode)
+                CancelEdit();
+            return (keyData == Keys.Enter || keyData == Keys.Escape) && IsCurrentCellInEditMode && EndEdit();
+        }
+
+        private void OnEditorKeyDown(object sender, KeyEventArgs e)
+        {
+            var key = e.KeyData;
+            if ((key & ~Keys.Shift) != Keys.Tab && key != Keys.Enter && key != Keys.Escape)
+                return;
+            e.Handled = e.SuppressKeyPress = true;
+            BeginInvoke((Action)(() => HandleKey(key)));
         }
     }
 }

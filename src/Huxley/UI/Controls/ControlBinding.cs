@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
-using System.Reflection;
 using System.Windows.Forms;
 using VALNEVIK.Huxley.API.Core.Validation;
 
@@ -16,9 +15,9 @@ namespace VALNEVIK.Huxley.UI.Controls
     /// </summary>
     public class ControlBinding
     {
-        private static readonly Icon ErrorIcon = new Icon(SystemIcons.Error, 16, 16);
-        private static readonly Icon WarningIcon = new Icon(SystemIcons.Warning, 16, 16);
-        private static readonly Icon InformationIcon = new Icon(SystemIcons.Information, 16, 16);
+        private static readonly Icon ErrorIcon = SmallIcon(SystemIcons.Error);
+        private static readonly Icon WarningIcon = SmallIcon(SystemIcons.Warning);
+        private static readonly Icon InformationIcon = SmallIcon(SystemIcons.Information);
 
         private readonly Control _control;
         private readonly Func<object> _getValue;
@@ -66,9 +65,9 @@ namespace VALNEVIK.Huxley.UI.Controls
         {
             var owner = Owner();
             var property = owner == null ? null : FindProperty(owner, _path[_path.Length - 1]);
-            if (property != null && property.CanRead)
+            if (property != null)
             {
-                Run(() => _setValue(property.GetValue(owner, null)));
+                Run(() => _setValue(property.GetValue(owner)));
             }
         }
 
@@ -80,7 +79,7 @@ namespace VALNEVIK.Huxley.UI.Controls
             }
             var owner = Owner();
             var property = owner == null ? null : FindProperty(owner, _path[_path.Length - 1]);
-            if (property == null || !property.CanWrite)
+            if (property == null || property.IsReadOnly)
             {
                 return;
             }
@@ -93,9 +92,9 @@ namespace VALNEVIK.Huxley.UI.Controls
             {
                 return;
             }
-            if (!property.CanRead || !Equals(value, property.GetValue(owner, null)))
+            if (!Equals(value, property.GetValue(owner)))
             {
-                Run(() => property.SetValue(owner, value, null));
+                Run(() => property.SetValue(owner, value));
             }
         }
 
@@ -118,7 +117,7 @@ namespace VALNEVIK.Huxley.UI.Controls
         }
 
         /// <summary>Converts a control value to <paramref name="type"/> (string, numbers, DateTime?, bool, enums from names or indexes).</summary>
-        public static object ConvertTo(object value, Type type)
+        private static object ConvertTo(object value, Type type)
         {
             var target = Nullable.GetUnderlyingType(type) ?? type;
             if (value == null || value == DBNull.Value || (value as string == string.Empty && target != typeof(string)))
@@ -140,10 +139,18 @@ namespace VALNEVIK.Huxley.UI.Controls
             return Convert.ChangeType(value, target, CultureInfo.CurrentCulture);
         }
 
-        private static PropertyInfo FindProperty(object target, string name)
+        private static Icon SmallIcon(Icon icon)
         {
-            return Array.Find(target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance),
-                p => p.Name == name && p.GetIndexParameters().Length == 0);
+            using (var bitmap = new Bitmap(icon.ToBitmap(), 16, 16))
+            {
+                return Icon.FromHandle(bitmap.GetHicon());
+            }
+        }
+
+        /// <summary>Through TypeDescriptor, so that facades announce the values written (UIObject.OnUIPropertyChanged).</summary>
+        private static PropertyDescriptor FindProperty(object target, string name)
+        {
+            return TypeDescriptor.GetProperties(target).Find(name, false);
         }
 
         /// <summary>The object holding the last property of the path, or null when the path is broken.</summary>
@@ -156,7 +163,7 @@ namespace VALNEVIK.Huxley.UI.Controls
             var current = _dataSource;
             for (var i = 0; i < _path.Length - 1 && current != null; i++)
             {
-                current = FindProperty(current, _path[i])?.GetValue(current, null);
+                current = FindProperty(current, _path[i])?.GetValue(current);
             }
             return current;
         }
@@ -185,7 +192,7 @@ namespace VALNEVIK.Huxley.UI.Controls
                     notifying.PropertyChanged += OnSourcePropertyChanged;
                     _sources.Add(notifying);
                 }
-                current = i < _path.Length - 1 ? FindProperty(current, _path[i])?.GetValue(current, null) : null;
+                current = i < _path.Length - 1 ? FindProperty(current, _path[i])?.GetValue(current) : null;
             }
         }
 

@@ -85,7 +85,7 @@ namespace DevExpress.XtraGrid.Columns
 
         public ColumnSortMode SortMode { get; set; }
 
-        public ColumnView View { get; internal set; }
+        internal ColumnView View { get; set; }
 
         internal string DisplayCaption
         {

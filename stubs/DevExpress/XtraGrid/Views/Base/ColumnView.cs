@@ -96,12 +96,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
-            return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
-        }
-
-        public object GetRowCellValue(int rowHandle, string fieldName)
-        {
-            return ReadField(GetRow(rowHandle), fieldName);
+            return column == null ? null : ReadField(GetRow(rowHandle), column.FieldName);
         }
 
         /// <summary>Writes the value into the row's property (converted to its type) and raises CellValueChanged.</summary>
@@ -241,9 +236,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (column == _focusedColumn)
                 return;
-            var previous = _focusedColumn;
             _focusedColumn = column;
-            FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previous, column));
+            FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(column));
             OnFocusChanged();
         }
 
@@ -282,7 +276,7 @@ namespace DevExpress.XtraGrid.Views.Base
             ValidateRow?.Invoke(this, args);
             if (!args.Valid)
             {
-                var error = new InvalidRowExceptionEventArgs(_focusedRowHandle, row, args.ErrorText);
+                var error = new InvalidRowExceptionEventArgs(args.ErrorText);
                 InvalidRowException?.Invoke(this, error);
                 switch (error.ExceptionMode)
                 {
@@ -335,7 +329,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var value2 = ReadField(row2, column.FieldName);
             if (column.SortMode == ColumnSortMode.Custom && CustomColumnSort != null)
             {
-                var args = new CustomColumnSortEventArgs(column, row1, row2, value1, value2);
+                var args = new CustomColumnSortEventArgs(column, row1, row2);
                 CustomColumnSort(this, args);
                 if (args.Handled)
                     return args.Result;

@@ -9,13 +9,11 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>Asks for the order of two rows in a column whose SortMode is Custom; unhandled pairs compare by value.</summary>
     public class CustomColumnSortEventArgs : EventArgs
     {
-        public CustomColumnSortEventArgs(GridColumn column, object rowObject1, object rowObject2, object value1, object value2)
+        public CustomColumnSortEventArgs(GridColumn column, object rowObject1, object rowObject2)
         {
             Column = column;
             RowObject1 = rowObject1;
             RowObject2 = rowObject2;
-            Value1 = value1;
-            Value2 = value2;
         }
 
         public GridColumn Column { get; }
@@ -23,10 +21,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object RowObject1 { get; }
 
         public object RowObject2 { get; }
-
-        public object Value1 { get; }
-
-        public object Value2 { get; }
 
         public int Result { get; set; }
 

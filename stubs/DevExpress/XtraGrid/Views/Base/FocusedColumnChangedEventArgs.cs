@@ -8,13 +8,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedColumnChangedEventArgs : EventArgs
     {
-        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
+        public FocusedColumnChangedEventArgs(GridColumn focusedColumn)
         {
-            PrevFocusedColumn = prevFocusedColumn;
             FocusedColumn = focusedColumn;
         }
-
-        public GridColumn PrevFocusedColumn { get; }
 
         public GridColumn FocusedColumn { get; }
     }

@@ -9,16 +9,10 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>What happens to a row that failed ValidateRow: DisplayError (message, focus stays), NoAction (focus stays), Ignore (focus moves on) or ThrowException.</summary>
     public class InvalidRowExceptionEventArgs : EventArgs
     {
-        public InvalidRowExceptionEventArgs(int rowHandle, object row, string errorText)
+        public InvalidRowExceptionEventArgs(string errorText)
         {
-            RowHandle = rowHandle;
-            Row = row;
             ErrorText = errorText;
         }
-
-        public int RowHandle { get; }
-
-        public object Row { get; }
 
         public string ErrorText { get; set; }
 

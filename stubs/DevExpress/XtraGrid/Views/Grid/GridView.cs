@@ -24,6 +24,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// </summary>
     public class GridView : ColumnView
     {
+        private static readonly Image NoPicture = new Bitmap(1, 1);
         private readonly List<int> _display = new List<int>();
         private readonly List<string> _groupTexts = new List<string>();
         private readonly List<GridColumn> _shown = new List<GridColumn>();
@@ -40,8 +41,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool _rowsDirty;
 
         public event RowCellCustomDrawEventHandler CustomDrawCell;
-
-        public event RowCellClickEventHandler RowCellClick;
 
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
@@ -124,7 +123,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             _grid = grid;
             grid.CellValueNeeded += OnCellValueNeeded;
             grid.CellValuePushed += OnCellValuePushed;
-            grid.CellErrorTextNeeded += (s, e) => e.ErrorText = GetColumnError(GetRow(HandleAt(e.RowIndex)), ColumnAt(e.ColumnIndex));
             grid.CellFormatting += OnCellFormatting;
             grid.CellPainting += OnCellPainting;
             grid.RowPostPaint += OnRowPostPaint;
@@ -172,11 +170,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             RequestLayout();
         }
 
+        /// <summary>Redraws the row and shows its column errors.</summary>
         protected override void OnRowChanged(int rowHandle)
         {
             var row = _display.IndexOf(rowHandle);
-            if (_grid != null && row >= 0 && row < _grid.RowCount)
-                _grid.InvalidateRow(row);
+            if (_grid == null || row < 0 || row >= _grid.RowCount)
+                return;
+            for (var column = 0; column < _shown.Count; column++)
+                _grid[column, row].ErrorText = GetColumnError(GetRow(rowHandle), _shown[column]);
+            _grid.InvalidateRow(row);
         }
 
         protected override void OnFocusChanged()
@@ -279,6 +281,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     _grid.RowCount = _shown.Count > 0 ? _display.Count : 0;
                 }
                 _columnsDirty = _rowsDirty = false;
+                OnRowChanged(FocusedRowHandle);
                 foreach (DataGridViewColumn column in _grid.Columns)
                     column.HeaderCell.SortGlyphDirection = SortGlyph(_shown[column.Index]);
             }
@@ -316,8 +319,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 shown.Resizable = column.OptionsColumn.AllowSize && !column.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                 shown.DefaultCellStyle.Alignment = Alignment(column.AppearanceCell.TextOptions.HAlignment, check != null);
                 shown.HeaderCell.Style.Alignment = Alignment(column.AppearanceHeader.TextOptions.HAlignment, false);
-                if (check != null)
-                    shown.DefaultCellStyle.NullValue = null;
                 _grid.Columns.Add(shown);
                 _shown.Add(column);
             }
@@ -457,7 +458,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var value = GetRowCellValue(handle, column);
             var check = column.ColumnEdit as RepositoryItemCheckEdit;
             if (check != null)
-                e.Value = check.CheckStyle != CheckStyles.UserDefined ? Equals(value, true) : Equals(value, true) ? check.PictureChecked : null;
+                e.Value = check.CheckStyle != CheckStyles.UserDefined ? Equals(value, true) : Equals(value, true) && check.PictureChecked != null ? check.PictureChecked : NoPicture;
             else if (e.RowIndex == _editRow && e.ColumnIndex == _editColumn)
                 e.Value = Convert.ToString(value, CultureInfo.CurrentCulture);
             else
@@ -486,11 +487,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (handle < 0 || column == null || CustomDrawCell == null)
                 return;
             var appearance = new AppearanceObject();
-            CustomDrawCell(this, new RowCellCustomDrawEventArgs(handle, column, GetRowCellValue(handle, column), Convert.ToString(e.Value), appearance));
+            CustomDrawCell(this, new RowCellCustomDrawEventArgs(handle, column, appearance));
             if (!appearance.BackColor.IsEmpty)
                 e.CellStyle.BackColor = appearance.BackColor;
-            if (!appearance.ForeColor.IsEmpty)
-                e.CellStyle.ForeColor = appearance.ForeColor;
             if (appearance.Font != null)
                 e.CellStyle.Font = appearance.Font;
         }
@@ -523,7 +522,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             var column = ColumnAt(e.ColumnIndex);
             if (e.Button != MouseButtons.Left || handle < 0 || column == null || handle != FocusedRowHandle)
                 return;
-            RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, handle, column));
             var check = column.ColumnEdit as RepositoryItemCheckEdit;
             if (check != null)
             {

@@ -15,10 +15,5 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Base
         {
             get { return BusinessObject.Id; }
         }
-
-        public bool IsNew
-        {
-            get { return BusinessObject.IsNew; }
-        }
     }
 }

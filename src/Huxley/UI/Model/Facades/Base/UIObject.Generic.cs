@@ -18,9 +18,13 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Base
 
         public T BusinessObject { get; private set; }
 
+        /// <summary>
+        /// Replaces the business object; what was cached from the old one is dropped (Cleanup).
+        /// </summary>
         public void InjectBusinessObject(T businessObject)
         {
             BusinessObject = businessObject;
+            Cleanup();
             OnBusinessObjectChanged();
         }
     }

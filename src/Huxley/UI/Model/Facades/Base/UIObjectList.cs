@@ -68,32 +68,34 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Base
         }
 
         /// <summary>
-        /// Points the list at new business objects: facades already in the list are given the
-        /// object at their position (so they keep their type), missing ones are built, extra ones dropped.
+        /// Points the list at new business objects. Each is given to a facade already in the list
+        /// that wraps an object of the same kind (so it keeps its facade type, context and validator),
+        /// else to a new TUI; facades left over are dropped.
         /// </summary>
         public void InjectBusinessObjectList(IEnumerable<T> businessObjects)
         {
-            var items = businessObjects == null ? new List<T>() : businessObjects.ToList();
+            var unused = this.ToList();
+            var items = new List<TUI>();
+            foreach (var businessObject in businessObjects ?? Enumerable.Empty<T>())
+            {
+                var item = unused.FirstOrDefault(u => u.BusinessObject != null && u.BusinessObject.GetType() == businessObject.GetType());
+                if (item == null)
+                {
+                    items.Add(UIObjectFactory.Create<T, TUI>(businessObject, _context));
+                    continue;
+                }
+
+                unused.Remove(item);
+                item.InjectBusinessObject(businessObject);
+                items.Add(item);
+            }
+
             var raise = RaiseListChangedEvents;
             RaiseListChangedEvents = false;
             try
             {
-                while (Count > items.Count)
-                {
-                    RemoveAt(Count - 1);
-                }
-
-                for (var i = 0; i < items.Count; i++)
-                {
-                    if (i < Count)
-                    {
-                        this[i].InjectBusinessObject(items[i]);
-                    }
-                    else
-                    {
-                        Add(UIObjectFactory.Create<T, TUI>(items[i], _context));
-                    }
-                }
+                ClearItems();
+                items.ForEach(Add);
             }
             finally
             {
