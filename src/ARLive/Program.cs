@@ -30,8 +30,12 @@ namespace VALNEVIK.ARLive
         public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
-            var presenter = Open(args.Length > 0 ? args[0] : SampleCompanyFile);
-            presenter.ShowViewDialog(new PaymentSummaryAssistant(), new PaymentSummaryController(),
+            ShowAssistant(Open(args.Length > 0 ? args[0] : SampleCompanyFile));
+        }
+
+        public static object ShowAssistant(UIViewPresenter presenter)
+        {
+            return presenter.ShowViewDialog(new PaymentSummaryAssistant(), new PaymentSummaryController(),
                 new PaymentSummaryAssistantContext(CompanyFile), null);
         }
 

@@ -203,6 +203,9 @@ namespace VALNEVIK.StandIns.CompanyFileServer
             var specification = Specification(PayrollYearEnd(year));
             if (specification == null)
             {
+                container.PaymentSummaryCompanyDetailsRules = container.PaymentSummaryCompanyContactDetailsRules = container.PaymentSummaryProviderRules =
+                    container.PaymentSummaryProviderContactRules = container.EmployeePaymentSummaryRules =
+                    container.ReportableEmployeePaymentSummaryFieldRules = new IBusinessRuleDescriptor[0];
                 return container;
             }
             var template = CompanyFileJson.Copy(Template(specification.ElectronicReportingSpecificationDataTemplateId));

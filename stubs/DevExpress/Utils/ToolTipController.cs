@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    /// <summary>Shows hints over the controls it serves, through a WinForms ToolTip.</summary>
+    /// <summary>Shows hints over the controls it serves, through a WinForms ToolTip, until the mouse leaves them.</summary>
     public class ToolTipController : Component
     {
         private readonly ToolTip _toolTip = new ToolTip();
@@ -34,8 +34,10 @@ namespace DevExpress.Utils
 
         internal void Attach(Control control)
         {
-            if (!_controls.Contains(control))
-                _controls.Add(control);
+            if (_controls.Contains(control))
+                return;
+            _controls.Add(control);
+            control.MouseLeave += (s, e) => HideHint();
         }
 
         public void ShowHint(ToolTipControllerShowEventArgs args)

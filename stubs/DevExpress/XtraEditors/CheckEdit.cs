@@ -54,10 +54,17 @@ namespace DevExpress.XtraEditors
 
         internal protected override void ApplyProperties()
         {
-            var box = (CheckBox)InnerControl;
-            box.Text = Properties.Caption;
+            InnerControl.Text = Properties.Caption;
             if (Properties.AutoWidth)
-                Width = box.PreferredSize.Width;
+                Width = InnerControl.PreferredSize.Width;
+        }
+
+        /// <summary>With Properties.AutoWidth the width follows the caption.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (Properties != null && Properties.AutoWidth && InnerControl != null)
+                width = InnerControl.PreferredSize.Width;
+            base.SetBoundsCore(x, y, width, height, specified);
         }
     }
 }

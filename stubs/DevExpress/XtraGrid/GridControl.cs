@@ -9,7 +9,7 @@ namespace DevExpress.XtraGrid
 {
     /// <summary>
     /// The grid control: it holds the DataSource and shows it through its MainView on a DataGridView.
-    /// The DataGridView's mouse moves and key releases are raised as the GridControl's own.
+    /// The DataGridView's mouse moves, mouse leaving and key releases are raised as the GridControl's own.
     /// </summary>
     public class GridControl : UserControl, ISupportInitialize
     {
@@ -21,6 +21,7 @@ namespace DevExpress.XtraGrid
         {
             Host = new GridHost();
             Host.MouseMove += (s, e) => OnMouseMove(e);
+            Host.MouseLeave += (s, e) => OnMouseLeave(e);
             Host.KeyUp += (s, e) => OnKeyUp(e);
             Controls.Add(Host);
         }

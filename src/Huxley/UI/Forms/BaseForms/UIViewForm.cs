@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -53,9 +54,11 @@ namespace VALNEVIK.Huxley.UI.Forms.BaseForms
             if (properties.ShowToolStrip)
             {
                 var strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
-                if (properties.MergeToolStrip != null)
+                foreach (var item in properties.MergeToolStrip?.Items.Cast<ToolStripItem>().ToList() ?? new List<ToolStripItem>())
                 {
-                    strip.Items.AddRange(properties.MergeToolStrip.Items.Cast<ToolStripItem>().ToArray());
+                    properties.MergeToolStrip.Items.Remove(item);
+                    strip.Items.Add(item);
+                    item.AvailableChanged += (s, e) => strip.PerformLayout();
                 }
                 strip.Items.Add(new ToolStripButton("Help", null, (s, e) => view.RequestHelp()) { Alignment = ToolStripItemAlignment.Right });
                 Controls.Add(strip);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.API.Services.Core;
 using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
@@ -14,19 +15,23 @@ namespace VALNEVIK.Huxley.UI.Model.Context.Base
 {
     /// <summary>
     /// A UI context on an open company file. Services come from the ServiceRegistry; the company,
-    /// its preferences and lookup rows are read through services once and cached until reset.
+    /// its preferences and lookup rows are read through services once and cached until reset. The
+    /// cache is shared by all contexts on the same company file, so a reset in one view's context
+    /// reaches the others.
     /// </summary>
     public class UIBusinessContext : IUIContext
     {
+        private static readonly ConditionalWeakTable<IUICompanyFile, CompanyFileCache> Caches =
+            new ConditionalWeakTable<IUICompanyFile, CompanyFileCache>();
+
         private readonly Dictionary<Type, List<IUIBusinessRuleDescriptor>> _objectRules =
             new Dictionary<Type, List<IUIBusinessRuleDescriptor>>();
-        private readonly Dictionary<Type, object> _lookups = new Dictionary<Type, object>();
-        private ICompany _company;
-        private IUICompanyPreferences _companyPreferences;
+        private readonly CompanyFileCache _cache;
 
         public UIBusinessContext(IUICompanyFile companyFile)
         {
             CompanyFile = companyFile;
+            _cache = companyFile == null ? new CompanyFileCache() : Caches.GetValue(companyFile, f => new CompanyFileCache());
         }
 
         public IUICompanyFile CompanyFile { get; }
@@ -45,12 +50,12 @@ namespace VALNEVIK.Huxley.UI.Model.Context.Base
 
         public ICompany Company
         {
-            get { return _company ?? (_company = CreateService<IUICompanyService>().GetCompany()); }
+            get { return _cache.Company ?? (_cache.Company = CreateService<IUICompanyService>().GetCompany()); }
         }
 
         public IUICompanyPreferences CompanyPreferences
         {
-            get { return _companyPreferences ?? (_companyPreferences = CreateService<IUICompanyService>().GetCompanyPreferences()); }
+            get { return _cache.CompanyPreferences ?? (_cache.CompanyPreferences = CreateService<IUICompanyService>().GetCompanyPreferences()); }
         }
 
         public T CreateService<T>() where T : class
@@ -69,13 +74,13 @@ namespace VALNEVIK.Huxley.UI.Model.Context.Base
         public bool TryGetLookupData<T>(out IEnumerable<T> data) where T : class, ILookupKey
         {
             object rows;
-            if (!_lookups.TryGetValue(typeof(T), out rows))
+            if (!_cache.Lookups.TryGetValue(typeof(T), out rows))
             {
                 var loaded = CreateService<IUILookupService>().GetLookupData<T>();
                 rows = loaded == null ? null : loaded.ToList();
                 if (rows != null)
                 {
-                    _lookups[typeof(T)] = rows;
+                    _cache.Lookups[typeof(T)] = rows;
                 }
             }
 
@@ -85,7 +90,7 @@ namespace VALNEVIK.Huxley.UI.Model.Context.Base
 
         public void RefreshLookupDataCache<T>() where T : class, ILookupKey
         {
-            _lookups.Remove(typeof(T));
+            _cache.Lookups.Remove(typeof(T));
         }
 
         public void RefreshCache(SetType setType)
@@ -101,11 +106,11 @@ namespace VALNEVIK.Huxley.UI.Model.Context.Base
             switch (setType)
             {
                 case SetType.Company:
-                    _company = null;
-                    _companyPreferences = null;
+                    _cache.Company = null;
+                    _cache.CompanyPreferences = null;
                     break;
                 case SetType.SetTFN:
-                    _lookups.Clear();
+                    _cache.Lookups.Clear();
                     break;
             }
         }
@@ -159,6 +164,13 @@ namespace VALNEVIK.Huxley.UI.Model.Context.Base
             }
 
             return rules;
+        }
+
+        private class CompanyFileCache
+        {
+            public ICompany Company;
+            public IUICompanyPreferences CompanyPreferences;
+            public readonly Dictionary<Type, object> Lookups = new Dictionary<Type, object>();
         }
     }
 }
