@@ -66,6 +66,7 @@ namespace VALNEVIK.ARLive
                 () => new LinkSuperannuationCategoriesController(), () => new LinkSuperannuationCategoriesContext(CompanyFile));
             presenter.Register(UIViewType.PaymentSummariesPrint, () => new ReviewPaymentSummariesBeforeDelivery(),
                 () => new ReviewPaymentSummariesController(), plainContext);
+            presenter.Register(UIViewType.Backup, () => new UI.Backup.BackupView(), () => new UI.Backup.BackupController(), plainContext);
             presenter.RegisterChildController(typeof(PrintPaymentSummary), () => new PrintPaymentSummaryController());
             presenter.RegisterChildController(typeof(EmailPaymentSummary), () => new EmailPaymentSummaryController());
             return presenter;

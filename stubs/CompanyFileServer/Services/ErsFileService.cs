@@ -13,8 +13,9 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
 {
     /// <summary>
     /// Writes the EMPDUPE content (payment summary annual report): fixed-width records of 628
-    /// characters, one per line: supplier (3), payer, software, one per payee payment summary
-    /// (individual, ETP, labour hire) and the file total. Amounts are whole dollars.
+    /// characters, one per line: supplier (3; the service provider's details when one is used), payer,
+    /// one per payee payment summary (individual, ETP, labour hire), software and the file total.
+    /// Amounts are whole dollars.
     /// </summary>
     public class ErsFileService : IElectronicReportingSpecificationFileService
     {
@@ -34,28 +35,31 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
             var contact = template.ContactDetails ?? new CompanyContactDetails();
             var provider = template.ProviderDetails;
             var providerContact = template.ProviderContactDetails;
+            var useProvider = provider != null && providerContact != null;
             var yearEnd = CompanyFileServer.PayrollYearEnd(session.PayrollYear);
             var records = new List<string>
             {
-                Record("IDENTREGISTER1", N(providerContact?.AbnOrWpn ?? contact.AbnOrWpn, 11), "P", D(yearEnd), "E", "A", "M", A("FPAIVV12.0", 10)),
-                Record("IDENTREGISTER2", A(provider?.CompanyName ?? company.CompanyName, 200), A(providerContact?.Name ?? contact.Name, 38),
-                    A(providerContact?.Phone ?? contact.Phone, 15), A(providerContact?.Fax ?? contact.Fax, 15), A(providerContact?.FileReference, 16)),
-                provider == null || providerContact == null
-                    ? Record("IDENTREGISTER3", A(company.StreetAddress1, 38), A(company.StreetAddress2, 38), A(company.City, 27), A(company.State, 3),
-                        N(company.Postcode, 4), A(company.Country, 20), A(null, 130), A(contact.Email, 76))
-                    : Record("IDENTREGISTER3", A(provider.StreetAddress1, 38), A(provider.StreetAddress2, 38), A(provider.City, 27), A(provider.State, 3),
+                Record("IDENTREGISTER1", N(useProvider ? providerContact.AbnOrWpn : contact.AbnOrWpn, 11), "P", D(yearEnd), "E", "A", "M", A("FPAIVV12.0", 10)),
+                useProvider
+                    ? Record("IDENTREGISTER2", A(provider.CompanyName, 200), A(providerContact.Name, 38), A(providerContact.Phone, 15), A(providerContact.Fax, 15),
+                        A(providerContact.FileReference, 16))
+                    : Record("IDENTREGISTER2", A(company.CompanyName, 200), A(contact.Name, 38), A(contact.Phone, 15), A(contact.Fax, 15)),
+                useProvider
+                    ? Record("IDENTREGISTER3", A(provider.StreetAddress1, 38), A(provider.StreetAddress2, 38), A(provider.City, 27), A(provider.State, 3),
                         N(provider.Postcode, 4), A(provider.Country, 20), A(providerContact.Address1, 38), A(providerContact.Address2, 38),
                         A(providerContact.City, 27), A(providerContact.State, 3), N(providerContact.PostCode, 4), A(providerContact.Country, 20),
-                        A(providerContact.Email, 76)),
+                        A(providerContact.Email, 76))
+                    : Record("IDENTREGISTER3", A(company.StreetAddress1, 38), A(company.StreetAddress2, 38), A(company.City, 27), A(company.State, 3),
+                        N(company.Postcode, 4), A(company.Country, 20), A(null, 130), A(contact.Email, 76)),
                 Record("IDENTITY", N(contact.AbnOrWpn, 11), N(contact.AbnBranch, 3), N(session.PayrollYear, 4), A(company.CompanyName, 200),
                     A(company.TradingName, 200), A(company.StreetAddress1, 38), A(company.StreetAddress2, 38), A(company.City, 27), A(company.State, 3),
-                    N(company.Postcode, 4), A(company.Country, 20), A(contact.Name, 38), A(contact.Phone, 15), A(contact.Fax, 15)),
-                Record("SOFTWARE", A("COMMERCIAL " + productName, 80))
+                    N(company.Postcode, 4), A(company.Country, 20), A(contact.Name, 38), A(contact.Phone, 15), A(contact.Fax, 15))
             };
             foreach (var summary in _server.SessionSummaries(session.Id).Where(s => employeePaymentSummaryIds.Contains(s.Id)))
             {
                 records.AddRange(PayeeRecords(summary, template, session.PayrollYear));
             }
+            records.Add(Record("SOFTWARE", A("COMMERCIAL " + productName, 80)));
             records.Add(Record("FILE-TOTAL", N(records.Count + 1, 10)));
             return string.Join("\r\n", records) + "\r\n";
         }

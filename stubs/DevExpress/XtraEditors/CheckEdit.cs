@@ -56,14 +56,20 @@ namespace DevExpress.XtraEditors
         {
             InnerControl.Text = Properties.Caption;
             if (Properties.AutoWidth)
-                Width = InnerControl.PreferredSize.Width;
+                Width = CaptionWidth;
+        }
+
+        /// <summary>The caption's width plus the box (Mono's CheckBox gives no text-based PreferredSize unless AutoSize).</summary>
+        private int CaptionWidth
+        {
+            get { return TextRenderer.MeasureText(Properties.Caption, InnerControl.Font).Width + 20; }
         }
 
         /// <summary>With Properties.AutoWidth the width follows the caption.</summary>
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {
             if (Properties != null && Properties.AutoWidth && InnerControl != null)
-                width = InnerControl.PreferredSize.Width;
+                width = CaptionWidth;
             base.SetBoundsCore(x, y, width, height, specified);
         }
     }

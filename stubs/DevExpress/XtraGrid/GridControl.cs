@@ -68,7 +68,7 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        internal DataGridView Host { get; }
+        internal GridHost Host { get; }
 
         /// <summary>Reads the rows of the DataSource again.</summary>
         public void RefreshDataSource()

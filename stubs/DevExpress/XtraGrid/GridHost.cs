@@ -5,7 +5,10 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraGrid
 {
-    /// <summary>The DataGridView inside a GridControl; Tab is left to the view, which skips cells that take no tab stop.</summary>
+    /// <summary>
+    /// The DataGridView inside a GridControl. Tab is left to the view, which skips cells that take no
+    /// tab stop; keys pressed in a cell editor are reported through EditorKeyDown.
+    /// </summary>
     internal class GridHost : DataGridView
     {
         public GridHost()
@@ -27,8 +30,12 @@ namespace DevExpress.XtraGrid
 
         public Func<bool, bool> TabHandler { get; set; }
 
+        public Action<KeyEventArgs> EditorKeyDown { get; set; }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
+            if (IsCurrentCellInEditMode)
+                EditorKeyDown?.Invoke(new KeyEventArgs(keyData));
             return HandleKey(keyData) || base.ProcessDialogKey(keyData);
         }
 
@@ -66,6 +73,7 @@ namespace DevExpress.XtraGrid
 
         private void OnEditorKeyDown(object sender, KeyEventArgs e)
         {
+            EditorKeyDown?.Invoke(e);
             var key = e.KeyData;
             if ((key & ~Keys.Shift) != Keys.Tab && key != Keys.Enter && key != Keys.Escape)
                 return;

@@ -5,13 +5,13 @@ namespace VALNEVIK.Huxley.API.Configuration
     /// </summary>
     public enum ProductCode
     {
-        [System.ComponentModel.Description("Valnevik Payroll")]
+        [System.ComponentModel.Description("Payroll")]
         ValnevikPayroll,
-        [System.ComponentModel.Description("Valnevik Payroll (customised, Australia)")]
+        [System.ComponentModel.Description("Payroll (customised, Australia)")]
         CustomiseAuValnevikPayroll,
-        [System.ComponentModel.Description("Valnevik Payroll (customised)")]
+        [System.ComponentModel.Description("Payroll (customised)")]
         CustomiseValnevikPayroll,
-        [System.ComponentModel.Description("Valnevik Payroll (customised, South Africa)")]
+        [System.ComponentModel.Description("Payroll (customised, South Africa)")]
         CustomiseSaValnevikPayroll,
         Premier,
         PartTime,

@@ -223,8 +223,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                 if (!String.IsNullOrEmpty(address.Line1) || !String.IsNullOrEmpty(details.StreetAddress1))
                     details.StreetAddress1 = address.Line1;
 
-                // The condition tests Line3 but the value written is Line2.
-                if (!String.IsNullOrEmpty(address.Line3) || !String.IsNullOrEmpty(details.StreetAddress2))
+                if (!String.IsNullOrEmpty(address.Line2) || !String.IsNullOrEmpty(details.StreetAddress2))
                     details.StreetAddress2 = address.Line2;
 
                 if (!String.IsNullOrEmpty(address.Suburb) || !String.IsNullOrEmpty(details.City))

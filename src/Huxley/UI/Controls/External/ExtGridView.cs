@@ -49,7 +49,7 @@ namespace VALNEVIK.Huxley.UI.Controls.External
                 }
                 if (value)
                 {
-                    _checkColumn = new GridColumn { FieldName = "Checked", ColumnEdit = new RepositoryItemCheckEdit(), Width = 30, VisibleIndex = 0 };
+                    _checkColumn = new GridColumn { FieldName = "Checked", Caption = " ", ColumnEdit = new RepositoryItemCheckEdit(), Width = 30, VisibleIndex = 0 };
                     _checkColumn.OptionsColumn.FixedWidth = true;
                     _checkColumn.OptionsColumn.AllowSort = DefaultBoolean.False;
                     Columns.Insert(0, _checkColumn);
@@ -105,13 +105,12 @@ namespace VALNEVIK.Huxley.UI.Controls.External
             }
         }
 
+        /// <summary>Ticks the rows through the check column's field, which rows may have without being IUICheckable.</summary>
         private void CheckAll()
         {
-            var rows = Enumerable.Range(0, RowCount).Select(GetRow).OfType<IUICheckable>().Where(row => !row.ReadOnly).ToList();
-            var check = rows.Any(row => !row.Checked);
-            rows.ForEach(row => row.Checked = check);
-            RefreshData();
-            CheckColumnCheckedChanged?.Invoke(this, new CheckedChangedArgs());
+            var rows = Enumerable.Range(0, RowCount).Where(handle => (GetRow(handle) as IUICheckable)?.ReadOnly != true).ToList();
+            var check = rows.Any(handle => !Equals(GetRowCellValue(handle, _checkColumn), true));
+            rows.ForEach(handle => SetRowCellValue(handle, _checkColumn, check));
         }
 
         private void OnDoubleClick()

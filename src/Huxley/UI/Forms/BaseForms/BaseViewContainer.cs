@@ -26,7 +26,6 @@ namespace VALNEVIK.Huxley.UI.Forms.BaseForms
     {
         private readonly Dictionary<IBindableControl, object> _bindings = new Dictionary<IBindableControl, object>();
         private readonly HashSet<object> _watchedSources = new HashSet<object>();
-        private ErrorProvider _errorProvider;
         private bool _showWarnings = true;
         private bool _forceDisabled;
         private bool _forceHidden;
@@ -261,34 +260,22 @@ namespace VALNEVIK.Huxley.UI.Forms.BaseForms
             }
         }
 
+        /// <summary>
+        /// Shows the message beside the control (a control with a BindingControlSource).
+        /// </summary>
         public void SetBlinkyMessage(Control control, string message, Severity severity)
         {
-            var bindable = control as IBindableControl;
-            if (bindable != null)
-            {
-                bindable.SetBlinkyMessage(message, severity);
-                return;
-            }
-            if (_errorProvider == null) _errorProvider = new ErrorProvider();
-            _errorProvider.SetError(control, message);
+            (control as IBindableControl)?.SetBlinkyMessage(message, severity);
         }
 
         public void ClearBlinky(Control control)
         {
-            var bindable = control as IBindableControl;
-            if (bindable != null)
-            {
-                bindable.ClearBlinky();
-                return;
-            }
-            _errorProvider?.SetError(control, string.Empty);
+            (control as IBindableControl)?.ClearBlinky();
         }
 
         public void SetFocusToFirstBlinky()
         {
-            var control = OwnControls(this).FirstOrDefault(c => (c as IBindableControl)?.BlinkyMessage != null
-                                                                || !string.IsNullOrEmpty(_errorProvider?.GetError(c)));
-            control?.Focus();
+            OwnControls(this).FirstOrDefault(c => (c as IBindableControl)?.BlinkyMessage != null)?.Focus();
         }
 
         /// <summary>

@@ -38,6 +38,8 @@ namespace VALNEVIK.Huxley.UI.Forms.BaseForms
                 {
                     _cancelButton = AddButton(panel, "btnCancel", "Cancel", () => CloseView(false));
                     CancelButton = _cancelButton;
+                    // Mono gives the cancel button DialogResult.Cancel, which would close the window a second time.
+                    _cancelButton.DialogResult = DialogResult.None;
                 }
                 if ((buttons & FormButtonsStates.Ok) != 0)
                 {

@@ -251,7 +251,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (_focusedColumn == null || !Columns.Contains(_focusedColumn))
                 _focusedColumn = DefaultFocusedColumn();
-            if (reset || previous != _focusedRowHandle)
+            if (previous != _focusedRowHandle || reset && _focusedRowHandle != InvalidRowHandle)
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, _focusedRowHandle));
             OnFocusChanged();
         }

@@ -138,7 +138,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.DoubleClick += (s, e) => RaiseDoubleClick();
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.HandleCreated += (s, e) => RequestLayout();
-            ((GridHost)grid).TabHandler = HandleTab;
+            grid.TabHandler = HandleTab;
+            grid.EditorKeyDown = RaiseKeyDown;
             _columnsDirty = _rowsDirty = true;
             RequestLayout();
         }
