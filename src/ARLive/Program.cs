@@ -67,6 +67,8 @@ namespace VALNEVIK.ARLive
             presenter.Register(UIViewType.PaymentSummariesPrint, () => new ReviewPaymentSummariesBeforeDelivery(),
                 () => new ReviewPaymentSummariesController(), plainContext);
             presenter.Register(UIViewType.Backup, () => new UI.Backup.BackupView(), () => new UI.Backup.BackupController(), plainContext);
+            presenter.Register(UIViewType.CardDetails, () => new UI.Cards.CardDetailsView(), () => new UI.Cards.CardDetailsController(), plainContext);
+            presenter.Register(UIViewType.PaySlipEmailDefaults, () => new UI.Setup.EmailDefaultsView(), () => new UI.Setup.EmailDefaultsController(), plainContext);
             presenter.RegisterChildController(typeof(PrintPaymentSummary), () => new PrintPaymentSummaryController());
             presenter.RegisterChildController(typeof(EmailPaymentSummary), () => new EmailPaymentSummaryController());
             return presenter;

@@ -36,6 +36,10 @@ namespace Rendering
                 }
                 page.Add(line);
             }
+            if (pages.Count > 1 && pages[pages.Count - 1].Count == 0)
+            {
+                pages.RemoveAt(pages.Count - 1);
+            }
 
             // Objects: 1 catalog, 2 page tree, 3 font, then a page and its content stream for each page.
             var objects = new List<byte[]>();

@@ -65,7 +65,7 @@ namespace ARLive.Tests
 
     /// <summary>
     /// Drives modal windows: each step runs, in turn, on the topmost open window, from the
-    /// window's own message loop.
+    /// window's own message loop, once the step running on that window (if any) has ended.
     /// </summary>
     public static class Ui
     {
@@ -74,6 +74,7 @@ namespace ARLive.Tests
             var queue = new Queue<Action<Form>>(steps);
             Exception failure = null;
             var timers = new List<Timer>();
+            var running = new Stack<Form>();
             Action next = null;
             next = () =>
             {
@@ -84,7 +85,7 @@ namespace ARLive.Tests
                     timer.Stop();
                     var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
                     if (failure != null) return;
-                    if (top == null)
+                    if (top == null || running.Count > 0 && running.Peek() == top)
                     {
                         next();
                         return;
@@ -96,8 +97,10 @@ namespace ARLive.Tests
                     }
                     var step = queue.Dequeue();
                     next();
+                    running.Push(top);
                     try { step(top); }
                     catch (Exception ex) { failure = ex; CloseAll(); }
+                    finally { running.Pop(); }
                 };
                 timer.Start();
             };
@@ -137,6 +140,16 @@ namespace ARLive.Tests
             var control = root.Controls.Find(name, true).First();
             if (control is Button button) button.PerformClick();
             else control.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Double-clicks a shown row of a grid as a user does: the mouse on its last cell, then a double-click.</summary>
+        public static void DoubleClickRow(this DevExpress.XtraGrid.GridControl grid, int row)
+        {
+            Application.DoEvents();
+            var host = grid.All<DataGridView>().Single();
+            var cell = host.GetCellDisplayRectangle(host.ColumnCount - 1, row, false);
+            Cursor.Position = host.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(host, new object[] { EventArgs.Empty });
         }
     }
 }

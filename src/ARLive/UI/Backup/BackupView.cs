@@ -26,7 +26,7 @@ namespace VALNEVIK.ARLive.UI.Backup
 
         protected override void SetupContainer()
         {
-            _lblMessage.Text = "Click Backup and choose the file to copy the company file " + Controller.CompanyFilePath + " to.";
+            _lblMessage.Text = "Click Backup to copy the company file " + Controller.CompanyFilePath + " to a file you choose.";
         }
 
         public override void OnOkClicked(ButtonClickedArgs args)

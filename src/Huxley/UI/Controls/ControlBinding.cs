@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using VALNEVIK.Huxley.API.Core.Validation;
 
@@ -27,6 +28,8 @@ namespace VALNEVIK.Huxley.UI.Controls
         private string[] _path;
         private bool _updating;
         private ErrorProvider _errorProvider;
+        [ThreadStatic]
+        private static HashSet<ControlBinding> _bound;
 
         public ControlBinding(Control control, Func<object> getValue, Action<object> setValue)
         {
@@ -37,6 +40,7 @@ namespace VALNEVIK.Huxley.UI.Controls
             {
                 Unsubscribe();
                 _errorProvider?.Dispose();
+                _bound?.Remove(this);
             };
         }
 
@@ -58,7 +62,28 @@ namespace VALNEVIK.Huxley.UI.Controls
             _path = names;
             Subscribe();
             Read();
+            if (_bound == null)
+            {
+                var bound = _bound = new HashSet<ControlBinding>();
+                Application.Idle += (s, e) => bound.ToList().ForEach(b => b.ReadIfStale());
+            }
+            _bound.Add(this);
             return true;
+        }
+
+        /// <summary>
+        /// Facade properties set by code (not through a control) announce nothing, so once the input has been
+        /// handled, text that no longer shows its string property is read again, unless the user is in the control.
+        /// </summary>
+        private void ReadIfStale()
+        {
+            var owner = !_control.InvokeRequired && _control.Visible && !_control.ContainsFocus ? Owner() : null;
+            var property = owner == null ? null : FindProperty(owner, _path[_path.Length - 1]);
+            if (property != null && property.PropertyType == typeof(string)
+                && Convert.ToString(_getValue()) != Convert.ToString(property.GetValue(owner)))
+            {
+                Read();
+            }
         }
 
         public void Read()

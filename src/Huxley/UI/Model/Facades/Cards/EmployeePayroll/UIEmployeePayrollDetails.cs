@@ -29,11 +29,25 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Cards.EmployeePayroll
         public EmploymentType EmploymentBasis
         {
             get { return BusinessObject.EmploymentBasis; }
+            set { BusinessObject.EmploymentBasis = value; }
         }
 
         public DateTime? TerminationDate
         {
             get { return BusinessObject.TerminationDate; }
+            set { BusinessObject.TerminationDate = value; }
+        }
+
+        public DateTime? DateOfBirth
+        {
+            get { return BusinessObject.DateOfBirth; }
+            set { BusinessObject.DateOfBirth = value; }
+        }
+
+        public string PaySlipEmail
+        {
+            get { return BusinessObject.PaySlipEmail; }
+            set { BusinessObject.PaySlipEmail = value; }
         }
 
         protected override object GetValidator()
