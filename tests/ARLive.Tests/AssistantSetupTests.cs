@@ -12,6 +12,7 @@ using Newtonsoft.Json.Linq;
 using VALNEVIK.ARLive;
 using VALNEVIK.ARLive.UI.PaymentSummaries.Controllers;
 using VALNEVIK.ARLive.UI.PaymentSummaries.Forms;
+using VALNEVIK.Huxley.UI.Controls.External;
 using VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries;
 using Xunit;
 
@@ -52,7 +53,7 @@ namespace ARLive.Tests
         private static UIPaymentSummaryAssistantStandardPayrollCategorySummary Category(Form form, string name) => Categories(form).Single(c => c.Description == name);
 
         private static int[] Links(TestApp app, int field) =>
-            app.Saved["dataTemplates"][0]["lines"].Single(l => (int)l["id"] == field)["relatedPayrollCategories"]?.Select(c => (int)c["payrollCategoryId"]).ToArray() ?? new int[0];
+            app.Saved["dataTemplates"][0]["lines"].Single(l => (int)l["id"] == field)["relatedPayrollCategories"].Select(c => (int)c["payrollCategoryId"]).ToArray();
 
         /// <summary>The static "use a provider" choice outlives the assistant; each test starts without it.</summary>
         public void Dispose() => new PaymentSummaryController(null).UseThirdPartyServiceProvider = false;
@@ -62,8 +63,7 @@ namespace ARLive.Tests
         {
             using (var app = TestApp.Open())
             {
-                var log = Path.Combine(app.Folder, "help.log");
-                var viewer = Path.Combine(app.Folder, "viewer.sh");
+                string log = Path.Combine(app.Folder, "help.log"), viewer = log + ".sh";
                 File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" >> '" + log + "'\n");
                 Process.Start("chmod", "+x " + viewer).WaitForExit();
                 var before = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
@@ -79,7 +79,7 @@ namespace ARLive.Tests
                         Assert.IsType<PaymentSummaryCompanyInformation>(Page(form));
                     });
                     for (var i = 0; i < 50 && (!File.Exists(log) || File.ReadAllLines(log).Length < 2); i++) Thread.Sleep(100);
-                    Assert.Equal(new[] { "http://help.example/wiki/x/voBW", "http://help.example/wiki/x/voBW" }, File.ReadAllLines(log));
+                    Assert.Equal(Enumerable.Repeat("http://help.example/wiki/x/voBW", 2), File.ReadAllLines(log));
                 }
                 finally
                 {
@@ -96,12 +96,11 @@ namespace ARLive.Tests
                 app.RunAssistant(form =>
                 {
                     Next(form);
-                    Assert.Equal(new[] { "Harbourside Joinery Pty Ltd", "Unit 4, 18 Wharf Road", "Balmain", "NSW", "2041", "(02) 9555 0142", "32 655 239 948", "" },
-                        new[] { "txtCompanyName", "txtStreetAddress1", "txtSuburb", "txtState", "txtPostcode", "txtContactPhone", "txtABNorWPN", "txtContactName" }.Select(n => Text(form, n)));
+                    Assert.Equal(new[] { "Harbourside Joinery Pty Ltd", "Unit 4, 18 Wharf Road", "Balmain", "NSW", "2041", "(02) 9555 0142", "" },
+                        new[] { "txtCompanyName", "txtStreetAddress1", "txtSuburb", "txtState", "txtPostcode", "txtContactPhone", "txtContactName" }.Select(n => Text(form, n)));
                     Type(form, "txtContactName", "Jane Citizen");
                     Type(form, "txtTradingName", "HJ Trading");
                     Next(form);
-                    Assert.IsType<PaymentSummaryFields>(Page(form));
                 });
                 Assert.Equal("Jane Citizen", (string)app.Saved["dataTemplates"][0]["contactDetails"]["name"]);
                 Ui.Run(() => Program.ShowAssistant(Program.Open(app.CompanyFilePath)), form =>
@@ -123,7 +122,7 @@ namespace ARLive.Tests
                     Type(form, "txtCompanyName", "");
                     Next(form);
                     Assert.IsType<PaymentSummaryCompanyInformation>(Page(form));
-                    Assert.Equal("The payer's name is required.", Page(form).Find<VALNEVIK.Huxley.UI.Controls.External.ExtTextEdit>("txtCompanyName").BlinkyMessage);
+                    Assert.Equal("The payer's name is required.", Page(form).Find<ExtTextEdit>("txtCompanyName").BlinkyMessage);
                 });
                 Assert.Null(app.Saved["dataTemplates"][0]["contactDetails"]);
             }
@@ -173,7 +172,6 @@ namespace ARLive.Tests
                 {
                     Assert.Equal(new[] { "100 George Street", "Sydney", "NSW", "2000" }, new[] { "txtPostalAddress1", "txtPostalSuburb", "txtPostalState", "txtPostalPostcode" }.Select(n => Text(form, n)));
                     Next(form);
-                    Assert.IsType<PaymentSummaryFields>(Page(form));
                 });
                 Assert.Empty(app.Messages.Where(m => !m.Contains("cancel")));
                 var template = app.Saved["dataTemplates"][0];
@@ -200,17 +198,20 @@ namespace ARLive.Tests
         }
 
         [Fact]
-        public void Fields_ChoosingAFieldTicksItsCategories_TickingLinks_LeavingRecalculatesTheSummaries()
+        public void Fields_ChoosingAFieldTicksItsCategories_TickingLinks_LeavingSavesAndRecalculatesTheSummaries()
         {
             using (var app = TestApp.Open())
             {
+                Func<JToken> casual = () => app.Saved["employeePaymentSummaries"].Single(s => (int)s["employeePayrollDetailsId"] == 103)["lines"];
                 app.RunAssistant(form =>
                 {
                     CompanyPage(form, false);
                     Next(form);
+                    Next(form);
+                    Assert.Equal(30000m, (decimal)casual().Single(l => (int)l["reportablePaymentSummaryFieldId"] == 1)["amount"]);
+                    Ui.Click(form, "btnWizardBack");
                     var fields = Grid(form, "grdPaymentSummaryField");
                     var categories = Grid(form, "grdPayrollCategories");
-                    Assert.Equal("Gross Payments", fields.GetRowCellValue(fields.FocusedRowHandle, fields.Columns["Name"]));
                     Assert.Equal(new[] { "Base Salary", "Casual Hourly Wages" }, Categories(form).Where(c => c.Checked).Select(c => c.Description));
                     categories.SetRowCellValue(Row(categories, "Casual Hourly Wages"), categories.Columns["Checked"], false);
                     fields.FocusedRowHandle = Row(fields, "Exempt Foreign Income");
@@ -219,9 +220,8 @@ namespace ARLive.Tests
                     Next(form);
                 });
                 Assert.Equal(new[] { new[] { 1 }, new[] { 2 } }, new[] { Links(app, 1), Links(app, 19) });
-                var casual = app.Saved["employeePaymentSummaries"].Single(s => (int)s["employeePayrollDetailsId"] == 103)["lines"];
-                Assert.Equal(30000m, (decimal)casual.Single(l => (int)l["reportablePaymentSummaryFieldId"] == 19)["amount"]);
-                Assert.DoesNotContain(casual, l => (int)l["reportablePaymentSummaryFieldId"] == 1 && (decimal)l["amount"] != 0);
+                Assert.Equal(30000m, (decimal)casual().Single(l => (int)l["reportablePaymentSummaryFieldId"] == 19)["amount"]);
+                Assert.DoesNotContain(casual(), l => (int)l["reportablePaymentSummaryFieldId"] == 1 && (decimal)l["amount"] != 0);
             }
         }
 

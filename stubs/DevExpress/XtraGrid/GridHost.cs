@@ -66,8 +66,8 @@ namespace DevExpress.XtraGrid
         {
             if ((keyData & ~Keys.Shift) == Keys.Tab && TabHandler != null)
                 return TabHandler((keyData & Keys.Shift) == 0);
-            if (keyData == Keys.Escape && IsCurrentCellInEditMode)
-                CancelEdit();
+            if (keyData == Keys.Escape && IsCurrentCellInEditMode && EditingControl != null)
+                EditingControl.Text = Convert.ToString(CurrentCell.Value);
             return (keyData == Keys.Enter || keyData == Keys.Escape) && IsCurrentCellInEditMode && EndEdit();
         }
 

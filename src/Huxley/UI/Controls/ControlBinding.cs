@@ -72,15 +72,14 @@ namespace VALNEVIK.Huxley.UI.Controls
         }
 
         /// <summary>
-        /// Facade properties set by code (not through a control) announce nothing, so once the input has been
-        /// handled, text that no longer shows its string property is read again, unless the user is in the control.
+        /// Facade properties set by code (not through a control) announce nothing, so once the input has been handled,
+        /// a control that no longer shows the string property it is bound to reads it again, unless the user is in it.
         /// </summary>
         private void ReadIfStale()
         {
-            var owner = !_control.InvokeRequired && _control.Visible && !_control.ContainsFocus ? Owner() : null;
-            var property = owner == null ? null : FindProperty(owner, _path[_path.Length - 1]);
+            var property = _path.Length == 1 && !_control.InvokeRequired && _control.Visible && !_control.ContainsFocus ? FindProperty(_dataSource, _path[0]) : null;
             if (property != null && property.PropertyType == typeof(string)
-                && Convert.ToString(_getValue()) != Convert.ToString(property.GetValue(owner)))
+                && Convert.ToString(_getValue()) != Convert.ToString(property.GetValue(_dataSource)))
             {
                 Read();
             }
