@@ -66,6 +66,7 @@ namespace DevExpress.XtraGrid
         {
             if ((keyData & ~Keys.Shift) == Keys.Tab && TabHandler != null)
                 return TabHandler((keyData & Keys.Shift) == 0);
+            // Mono's CancelEdit leaves edit mode unannounced (the key then reaches the form), so the editor gets the cell's value back and closes.
             if (keyData == Keys.Escape && IsCurrentCellInEditMode && EditingControl != null)
                 EditingControl.Text = Convert.ToString(CurrentCell.Value);
             return (keyData == Keys.Enter || keyData == Keys.Escape) && IsCurrentCellInEditMode && EndEdit();
