@@ -44,7 +44,6 @@ namespace VALNEVIK.StandIns.CompanyFileServer
 
         public string Path { get; }
         public CompanyFile File { get; }
-        public string CompanyName => File.Company.CompanyName;
         public ProductCode ProductCode => File.ProductCode;
         public ComplianceRegion ComplianceRegion => File.ComplianceRegion;
         public bool IsReadOnly => File.IsReadOnly;

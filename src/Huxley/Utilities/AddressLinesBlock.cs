@@ -4,7 +4,6 @@ namespace VALNEVIK.Huxley.Utilities
     {
         public string Line1 { get; set; }
         public string Line2 { get; set; }
-        public string Line3 { get; set; }
         public string Suburb { get; set; }
         public string State { get; set; }
         public string Postcode { get; set; }

@@ -34,7 +34,6 @@ namespace VALNEVIK.Huxley.Utilities
 
             block.Line1 = lines.ElementAtOrDefault(0);
             block.Line2 = lines.ElementAtOrDefault(1);
-            block.Line3 = lines.Count > 2 ? string.Join(" ", lines.Skip(2)) : null;
             return block;
         }
     }

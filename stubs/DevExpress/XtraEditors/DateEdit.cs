@@ -26,12 +26,6 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemDateEdit)base.Properties; }
         }
 
-        public DateTime DateTime
-        {
-            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
-            set { EditValue = value; }
-        }
-
         public override string Text
         {
             get { return InnerControl.Text; }

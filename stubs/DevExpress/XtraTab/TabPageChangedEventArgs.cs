@@ -7,14 +7,5 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-
-        public XtraTabPage PrevPage { get; }
-
-        public XtraTabPage Page { get; }
     }
 }

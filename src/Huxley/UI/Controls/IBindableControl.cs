@@ -13,10 +13,6 @@ namespace VALNEVIK.Huxley.UI.Controls
         /// <summary>Binds to the path on <paramref name="dataSource"/> when its first property exists there; returns false (keeping any earlier binding) otherwise.</summary>
         bool BindToDataSource(object dataSource);
 
-        void ReadValueFromDataSource();
-
-        void WriteValueToDataSource();
-
         /// <summary>The message shown, or null when no blinky is shown.</summary>
         string BlinkyMessage { get; }
 

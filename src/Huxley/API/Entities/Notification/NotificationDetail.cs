@@ -15,7 +15,6 @@ namespace VALNEVIK.Huxley.API.Entities.Notification
             DateTime? dateFrom, DateTime? dateTo, bool isHtml, bool isResend)
         {
             RecipientUid = recipientUid;
-            LayoutType = layoutType;
             ResourceType = resourceType;
             Message = message;
             Subject = subject;
@@ -24,7 +23,6 @@ namespace VALNEVIK.Huxley.API.Entities.Notification
         }
 
         public Guid? RecipientUid { get; private set; }
-        public Enums.LayoutType LayoutType { get; private set; }
         public EmailResourceType ResourceType { get; private set; }
         public string Message { get; private set; }
         public string Subject { get; private set; }

@@ -1,5 +1,3 @@
-using System;
-
 namespace VALNEVIK.Huxley.UI.API.Base
 {
     /// <summary>
@@ -18,10 +16,5 @@ namespace VALNEVIK.Huxley.UI.API.Base
         TContainer GetNewContainerObject();
 
         void SetContainerObject(TContainer container);
-
-        /// <summary>
-        /// Pushes the container each time one is held or its content replaced.
-        /// </summary>
-        IObservable<TContainer> ContainerSet { get; }
     }
 }

@@ -49,8 +49,6 @@ namespace VALNEVIK.Huxley.UI.API.Base
 
         string GetCurrentUserDocumentsPath(bool create);
 
-        void SetObjectRules(Type uiObjectType, IEnumerable<IUIBusinessRuleDescriptor> rules);
-
         IEnumerable<IUIBusinessRuleDescriptor> GetObjectRules(Type uiObjectType);
     }
 }

@@ -16,10 +16,5 @@ namespace VALNEVIK.Huxley.UI.API.Base
         /// Checks one property and returns its failures; a property without rules gives none.
         /// </summary>
         IEnumerable<IUIValidationResult> Validate(string propertyName);
-
-        /// <summary>
-        /// The failures of the property found by the last validation.
-        /// </summary>
-        IEnumerable<IUIValidationResult> ValidationResults(string propertyName);
     }
 }

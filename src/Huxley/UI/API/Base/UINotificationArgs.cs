@@ -7,13 +7,6 @@ namespace VALNEVIK.Huxley.UI.API.Base
     /// </summary>
     public class UINotificationArgs : EventArgs
     {
-        public UINotificationArgs(object notification)
-        {
-            Notification = notification;
-        }
-
-        public object Notification { get; }
-
         public bool Handled { get; set; }
     }
 }

@@ -20,10 +20,6 @@ namespace VALNEVIK.Huxley.UI.Controls.External
 
         public bool BindToDataSource(object dataSource) => _binding.Bind(dataSource, BindingControlSource);
 
-        public void ReadValueFromDataSource() => _binding.Read();
-
-        public void WriteValueToDataSource() => _binding.Write();
-
         public void SetBlinkyMessage(string message, Severity severity = Severity.Error) => _binding.SetBlinky(message, severity);
 
         public void ClearBlinky() => _binding.ClearBlinky();

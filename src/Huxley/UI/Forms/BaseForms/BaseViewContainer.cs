@@ -434,7 +434,7 @@ namespace VALNEVIK.Huxley.UI.Forms.BaseForms
             var result = UIViewPresenter.ShowUIViewDialog(viewType, entityInfo);
             if (notifyOnReturn && result != null)
             {
-                var args = CheckNotificationCanBeHandled(new UINotificationArgs(result));
+                var args = CheckNotificationCanBeHandled(new UINotificationArgs());
                 if (args != null && args.Handled)
                 {
                     InvokeUIRefresh(args);

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using VALNEVIK.Huxley.API.Core.Validation;
 
 namespace VALNEVIK.Huxley.UI.Forms.BaseForms
 {
@@ -8,8 +7,6 @@ namespace VALNEVIK.Huxley.UI.Forms.BaseForms
     /// </summary>
     public interface IViewContainer
     {
-        void SetBlinkyMessage(Control control, string message, Severity severity);
-
         void ClearBlinky(Control control);
     }
 }

@@ -27,7 +27,6 @@ namespace VALNEVIK.Huxley.UI.Framework.BusinessRules
         public UIBusinessRuleDescriptor(Type uiObjectType, string propertyName, string ruleName, string messageKey,
             IList<RuleParameter> parameters)
         {
-            UIObjectType = uiObjectType;
             PropertyName = propertyName;
             RuleName = ruleName;
             _messageKey = messageKey;
@@ -39,8 +38,6 @@ namespace VALNEVIK.Huxley.UI.Framework.BusinessRules
         {
             _message = businessRule.Message;
         }
-
-        public Type UIObjectType { get; }
 
         public string PropertyName { get; }
 

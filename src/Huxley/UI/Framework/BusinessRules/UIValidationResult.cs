@@ -19,7 +19,6 @@ namespace VALNEVIK.Huxley.UI.Framework.BusinessRules
             Severity = severity;
             PrimaryCode = primaryCode;
             _message = message;
-            ViewType = viewType;
             SecondaryCode = secondaryCode;
         }
 
@@ -32,8 +31,6 @@ namespace VALNEVIK.Huxley.UI.Framework.BusinessRules
         public UIValidationCode PrimaryCode { get; }
 
         public int SecondaryCode { get; }
-
-        public UIViewType? ViewType { get; }
 
         public string GetLocalisedText(IUIProductProfile productProfile)
         {

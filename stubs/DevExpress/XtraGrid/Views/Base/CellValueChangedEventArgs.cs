@@ -8,17 +8,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        public CellValueChangedEventArgs(GridColumn column)
         {
-            RowHandle = rowHandle;
             Column = column;
-            Value = value;
         }
 
-        public int RowHandle { get; }
-
         public GridColumn Column { get; }
-
-        public object Value { get; }
     }
 }

@@ -107,7 +107,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             _rowModified = true;
             OnRowChanged(rowHandle);
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column)));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(column));
         }
 
         /// <summary>Sets (or, with an empty text, clears) the error shown in the focused row's cell of the column.</summary>
@@ -272,7 +272,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var row = GetFocusedRow();
             if (!_rowModified || row == null)
                 return true;
-            var args = new ValidateRowEventArgs(_focusedRowHandle, row);
+            var args = new ValidateRowEventArgs(_focusedRowHandle);
             ValidateRow?.Invoke(this, args);
             if (!args.Valid)
             {

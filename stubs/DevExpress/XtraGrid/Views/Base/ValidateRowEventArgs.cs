@@ -7,15 +7,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ValidateRowEventArgs : EventArgs
     {
-        public ValidateRowEventArgs(int rowHandle, object row)
+        public ValidateRowEventArgs(int rowHandle)
         {
             RowHandle = rowHandle;
-            Row = row;
         }
 
         public int RowHandle { get; }
-
-        public object Row { get; }
 
         public bool Valid { get; set; } = true;
 

@@ -16,11 +16,8 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace DevExpress.XtraGrid.Views.Grid
 {
     /// <summary>
-    /// Shows the rows on the GridControl's DataGridView in virtual mode: one grid row per data row,
-    /// plus a header row per group when GroupCount is set (group rows have negative handles). Cells of
-    /// editable columns are edited in place and written back into the row objects; check cells toggle
-    /// on click or Space. The focused cell is kept here and the DataGridView follows it after the
-    /// current event, so handlers may move the focus while they run.
+    /// Shows the rows on the GridControl's DataGridView in virtual mode (group rows have negative handles);
+    /// the focused cell is kept here and the DataGridView follows it after the current event.
     /// </summary>
     public class GridView : ColumnView
     {

@@ -1,19 +1,15 @@
-using System;
-using System.Reactive.Subjects;
 using VALNEVIK.Huxley.ApplicationServices.Container.API;
 using VALNEVIK.Huxley.UI.API.Base;
 
 namespace VALNEVIK.Huxley.UI.Model.Context.Base
 {
     /// <summary>
-    /// A context that holds the container its container service loads. Every time a container is
-    /// held, or the held one is changed and handed back, ContainerSet pushes it.
+    /// A context that holds the container its container service loads.
     /// </summary>
     public abstract class UIContextBusinessContainer<TContainer, TService> : UIBusinessContext, IUIContainerBusinessContext<TContainer>
         where TContainer : class
         where TService : class, IContainerService<TContainer>
     {
-        private readonly Subject<TContainer> _containerSet = new Subject<TContainer>();
         private TContainer _container;
         private TService _containerService;
 
@@ -24,11 +20,6 @@ namespace VALNEVIK.Huxley.UI.Model.Context.Base
         protected TService ContainerService
         {
             get { return _containerService ?? (_containerService = CreateService<TService>()); }
-        }
-
-        public IObservable<TContainer> ContainerSet
-        {
-            get { return _containerSet; }
         }
 
         /// <summary>
@@ -56,7 +47,6 @@ namespace VALNEVIK.Huxley.UI.Model.Context.Base
         protected void InvokeContainerSet(TContainer container)
         {
             _container = container;
-            _containerSet.OnNext(container);
         }
     }
 }
