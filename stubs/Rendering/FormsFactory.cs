@@ -95,7 +95,7 @@ namespace Rendering
             }
             if (contact != null)
             {
-                lines.Add("ABN or WPN\t" + contact.AbnOrWpn + "  Branch " + contact.AbnBranch);
+                lines.Add("ABN or WPN\t" + contact.AbnOrWpn + "  Branch " + contact.AbnBranch.ToString("000"));
                 lines.Add("Signatory\t" + contact.AuthorizedSignatory);
             }
             lines.Add(string.Empty);
