@@ -231,6 +231,28 @@ namespace ARLive.Tests
             }
         }
 
+        /// <summary>Unticking the exemption clears the exempt amounts that were saved.</summary>
+        [Fact]
+        public void FringeBenefits_UntickingTheExemption_SavesTheExemptAmountsCleared()
+        {
+            using (var app = TestApp.Open())
+            {
+                app.RunAssistant(f =>
+                {
+                    ToPage(f, 3);
+                    Page(f).Find<CheckEdit>("chkFbtExempt").Checked = true;
+                    Set(f, Fbt, "Smith", "DisplayExemptFringeBenefitAmount", 1200);
+                    Next(f);
+                    Assert.Equal("0 1200", Line(app, 104, 35));
+                    Ui.Click(f, "btnWizardBack");
+                    Page(f).Find<CheckEdit>("chkFbtExempt").Checked = false;
+                    Next(f);
+                    Assert.IsType<PaymentSummaryReview>(Page(f));
+                });
+                Assert.DoesNotContain(Saved(app, 104)["lines"], l => (int)l["reportablePaymentSummaryFieldId"] == 35 && (decimal)l["amount"] != 0);
+            }
+        }
+
         /// <summary>
         /// Moving on checks the ticked summaries in this order, stops at the first failure (each case
         /// has the later faults too) and opens the offending record: nothing ticked; no date of birth

@@ -23,7 +23,16 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Base
 
         public IUIContext Context { get; private set; }
 
-        public bool IsDirty { get; protected set; }
+        private bool _isDirty;
+
+        /// <summary>
+        /// True once view binding or the code marked the object, or a value of its business object changed.
+        /// </summary>
+        public bool IsDirty
+        {
+            get { return _isDirty || BusinessObjectChanged(); }
+            protected set { _isDirty = value; }
+        }
 
         /// <summary>
         /// While true, property changes are neither announced nor mark the object dirty.
@@ -64,6 +73,16 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Base
         public void ResetIsDirty()
         {
             IsDirty = false;
+            KeepBusinessObjectValues();
+        }
+
+        protected virtual bool BusinessObjectChanged()
+        {
+            return false;
+        }
+
+        protected virtual void KeepBusinessObjectValues()
+        {
         }
 
         /// <summary>

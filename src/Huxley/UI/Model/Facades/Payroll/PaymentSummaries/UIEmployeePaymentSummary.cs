@@ -74,12 +74,10 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
             set
             {
                 // Switching between original and amended changes which default subject and body
-                // apply, so the cached email text is cleared before the flag changes; the summary
-                // is then saved again.
+                // apply, so the cached email text is cleared before the flag changes.
                 if (value != BusinessObject.IsOriginalSubmission)
                 {
                     ResetEmailMetadata();
-                    SetDataToDirty();
                 }
 
                 BusinessObject.IsOriginalSubmission = value;
