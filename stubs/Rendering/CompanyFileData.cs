@@ -58,7 +58,9 @@ namespace Rendering
             return from field in Template.Lines
                    from line in Summary.Lines.Where(l => l.ReportablePaymentSummaryFieldId == field.Id)
                    where include(field.Name, line)
-                   let description = line is INameableEmployeePaymentSummaryField ? ((INameableEmployeePaymentSummaryField)line).Description : field.GeneratedDescription
+                   let own = (line as INameableEmployeePaymentSummaryField)?.Description
+                   let named = (field as INameablePaymentSummaryField)?.Description
+                   let description = !string.IsNullOrEmpty(own) ? own : !string.IsNullOrEmpty(named) ? named : field.GeneratedDescription
                    select new KeyValuePair<string, decimal>(string.IsNullOrEmpty(description) ? field.Name : field.Name + " - " + description, line.Amount);
         }
 

@@ -9,6 +9,7 @@ namespace Rendering
     using VALNEVIK.Huxley.RF.API.Core.ViewModels;
     using VALNEVIK.Huxley.RF.API.FormTemplates;
     using VALNEVIK.Huxley.Utilities;
+    using VALNEVIK.StandIns.CompanyFileServer.Entities;
 
     public class FormsFactory : IFormsFactory
     {
@@ -68,11 +69,14 @@ namespace Rendering
             var company = data.Template.CompanyDetails;
             var contact = data.Template.ContactDetails;
             var address = data.Employee.Addresses.OrderBy(a => a.AddressIndex).FirstOrDefault();
+            var details = (EmployeePayrollDetails)data.PayrollDetails;
+            var start = DateUtility.PayrollYearStartDate(year);
+            var end = DateUtility.PayrollYearEndDate(year);
             var lines = new List<string>
             {
                 (amended ? "AMENDED " : string.Empty) + Titles[original],
                 string.Format("Payment summary for the year ended {0:d MMMM yyyy}", DateUtility.PayrollYearEndDate(year)),
-                string.Format("Period of payment\t{0:dd/MM/yyyy} to {1:dd/MM/yyyy}", DateUtility.PayrollYearStartDate(year), DateUtility.PayrollYearEndDate(year)),
+                string.Format("Period of payment\t{0:dd/MM/yyyy} to {1:dd/MM/yyyy}", details.StartDate > start ? details.StartDate : start, details.TerminationDate < end ? details.TerminationDate : end),
                 string.Empty,
                 "Payee\t" + data.EmployeeName,
                 "Tax file number\t" + data.PayrollDetails.TaxFileNumber

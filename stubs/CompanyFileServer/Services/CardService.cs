@@ -16,8 +16,6 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
 
         public ICard GetItemById(int id) => CompanyFileJson.Copy(_server.Card(id));
 
-        public ICard GetNewItem() => new Card { CardType = CardType.Employee };
-
         public void UpdateItem(ICard item)
         {
             var card = (Card)CompanyFileJson.Copy(item);

@@ -27,8 +27,6 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
 
         public IElectronicReportingSpecificationDataTemplate GetItemById(int id) => CompanyFileJson.Copy(_server.Template(id));
 
-        public IElectronicReportingSpecificationDataTemplate GetNewItem() => new DataTemplate();
-
         public void UpdateItem(IElectronicReportingSpecificationDataTemplate item)
         {
             _server.StoreTemplate(item);

@@ -22,8 +22,6 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
             return CompanyFileJson.Copy(_server.File.ElectronicReportingSpecifications.Find(s => s.Id == id));
         }
 
-        public IElectronicReportingSpecification GetNewItem() => new ElectronicReportingSpecification();
-
         public void UpdateItem(IElectronicReportingSpecification item)
         {
             var specification = (ElectronicReportingSpecification)CompanyFileJson.Copy(item);

@@ -24,8 +24,6 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
             return CompanyFileJson.Copy(_server.File.EmployeePaymentSummaries.Find(s => s.Id == id));
         }
 
-        public IEmployeePaymentSummary GetNewItem() => new EmployeePaymentSummary();
-
         public void UpdateItem(IEmployeePaymentSummary item)
         {
             _server.ValidateSummary(item);

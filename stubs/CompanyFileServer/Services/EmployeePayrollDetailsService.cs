@@ -20,8 +20,6 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
 
         public IEmployeePayrollDetails GetItemById(int id) => CompanyFileJson.Copy(_server.PayrollDetails(id));
 
-        public IEmployeePayrollDetails GetNewItem() => new EmployeePayrollDetails { UID = Guid.NewGuid() };
-
         public IEmployeePayrollDetails GetEmployeePayrollDetailsByEmployee(int employeeId)
         {
             return CompanyFileJson.Copy(_server.File.PayrollDetails.FirstOrDefault(d => d.EmployeeId == employeeId));

@@ -17,8 +17,6 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
 
         public IPaymentSummarySession GetItemById(int id) => CompanyFileJson.Copy(_server.Session(id));
 
-        public IPaymentSummarySession GetNewItem() => new PaymentSummarySession();
-
         public IPaymentSummarySession GetPaymentSummarySession(int payrollYear, int electronicReportingSpecificationId)
         {
             return CompanyFileJson.Copy(_server.Session(payrollYear, electronicReportingSpecificationId));

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using VALNEVIK.Huxley.API.Services.Core;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.UI.Controls.External;
 using VALNEVIK.Huxley.UI.Forms.BaseForms;
@@ -33,6 +34,16 @@ namespace VALNEVIK.ARLive.UI.Setup
         public override void OnOkClicked(ButtonClickedArgs args)
         {
             args.CloseForm = PerformAction(() => FormProperties.ReturnValue = Controller.Save());
+        }
+
+        /// <summary>
+        /// The editors write to the preferences that every view shares; dropping them from the cache on
+        /// close leaves them, after Cancel, as the company file holds them.
+        /// </summary>
+        public override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            Controller.Context.ResetCachedObjects(SetType.Company);
         }
 
         private void AddField(string caption, Control editor, int height)
