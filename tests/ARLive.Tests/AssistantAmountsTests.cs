@@ -172,6 +172,33 @@ namespace ARLive.Tests
         }
 
         /// <summary>
+        /// An employee without a street stops the page and opens the card; once the street is saved there, the page moves on.
+        /// </summary>
+        [Fact]
+        public void FringeBenefits_AMissingStreetOpensTheEmployeeCard_WhereItIsSaved()
+        {
+            using (var app = TestApp.Open(j => j["cards"][4]["addresses"][0]["street"] = ""))
+            {
+                app.RunAssistant(f =>
+                {
+                    ToPage(f, 3);
+                    Next(f);
+                }, d =>
+                {
+                    Assert.Equal("CardDetailsView Sam Taylor", Opened(d));
+                    d.Find<TextEdit>("txtStreet").Text = "9 Booth Street";
+                    Ui.Click(d, "btnOk");
+                }, f =>
+                {
+                    Next(f);
+                    Assert.IsType<PaymentSummaryReview>(Page(f));
+                });
+                Assert.Equal(Languages.PaymentSummary_NoStreet, app.Messages.Single());
+                Assert.Equal("9 Booth Street", (string)app.Saved["cards"][4]["addresses"][0]["street"]);
+            }
+        }
+
+        /// <summary>
         /// A fringe benefit total (with the exempt amount, cleared when the exempt option is off) of
         /// $2,000 or less, but not nothing, is set to zero and holds the page.
         /// </summary>

@@ -11,7 +11,7 @@ namespace VALNEVIK.ARLive.UI.Cards
 {
     /// <summary>
     /// Stands for the controller of the program's own employee card: the card opened on (its id is
-    /// the entity id) and the payroll details of the employee.
+    /// the entity id, its first address edited) and the payroll details of the employee.
     /// </summary>
     public class CardDetailsController : BaseControllerBusinessObject<ICardService, ICard, UICard>
     {
@@ -37,12 +37,14 @@ namespace VALNEVIK.ARLive.UI.Cards
         }
 
         /// <summary>
-        /// Saves the payroll details; the lookup rows that carry them are then read again.
+        /// Saves the payroll details and the card; the lookup rows that carry them are then read again.
         /// </summary>
         public void Save()
         {
             Context.CreateService<IEmployeePayrollDetailsService>(false).UpdateItem(PayrollDetails.BusinessObject);
+            ObjectService.UpdateItem(DataRecord.BusinessObject);
             Context.RefreshLookupDataCache<IEmployeePayrollDetailsLookup>();
+            Context.RefreshLookupDataCache<ICardAddressLookup>();
         }
     }
 }

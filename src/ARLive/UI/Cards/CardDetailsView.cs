@@ -10,8 +10,8 @@ namespace VALNEVIK.ARLive.UI.Cards
 {
     /// <summary>
     /// Stands for the program's own employee card (CardDetails), with only what the payment
-    /// summaries read: date of birth, tax file number, payslip email, employment basis and
-    /// termination date; OK saves them to the company file.
+    /// summaries read: date of birth, tax file number, payslip email, employment basis,
+    /// termination date and the first address; OK saves them to the company file.
     /// </summary>
     public class CardDetailsView : BaseViewBusinessObject
     {
@@ -19,7 +19,7 @@ namespace VALNEVIK.ARLive.UI.Cards
 
         public CardDetailsView()
         {
-            Size = new Size(376, 172);
+            Size = new Size(376, 312);
             FormProperties.FormCaption = "Employee Card";
             FormProperties.FormButtonsState = FormButtonsStates.OkCancel;
             Controls.Add(_lblName);
@@ -37,6 +37,11 @@ namespace VALNEVIK.ARLive.UI.Cards
                 }
             });
             AddField("Termination date:", new ExtDateEdit { Name = "dteTerminationDate", BindingControlSource = "TerminationDate" });
+            AddField("Street:", new ExtTextEdit { Name = "txtStreet", BindingControlSource = "Address.StreetName" });
+            AddField("Suburb:", new ExtTextEdit { Name = "txtSuburb", BindingControlSource = "Address.City" });
+            AddField("Postcode:", new ExtTextEdit { Name = "txtPostcode", BindingControlSource = "Address.ZipCode" });
+            AddField("State:", new ExtTextEdit { Name = "txtState", BindingControlSource = "Address.State" });
+            AddField("Country:", new ExtTextEdit { Name = "txtCountry", BindingControlSource = "Address.Country" });
         }
 
         public new CardDetailsController Controller => (CardDetailsController)base.Controller;
@@ -45,6 +50,7 @@ namespace VALNEVIK.ARLive.UI.Cards
         {
             _lblName.Text = Controller.DataRecord.PayeeCardName;
             BindControls(Controller.PayrollDetails);
+            BindControls(Controller.DataRecord);
         }
 
         public override void OnOkClicked(ButtonClickedArgs args)

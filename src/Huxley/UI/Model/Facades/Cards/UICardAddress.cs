@@ -15,26 +15,31 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Cards
         public string StreetName
         {
             get { return BusinessObject == null ? null : BusinessObject.Street; }
+            set { BusinessObject.Street = value; }
         }
 
         public string City
         {
             get { return BusinessObject == null ? null : BusinessObject.City; }
+            set { BusinessObject.City = value; }
         }
 
         public string State
         {
             get { return BusinessObject == null ? null : BusinessObject.State; }
+            set { BusinessObject.State = value; }
         }
 
         public string ZipCode
         {
             get { return BusinessObject == null ? null : BusinessObject.PostalCode; }
+            set { BusinessObject.PostalCode = value; }
         }
 
         public string Country
         {
             get { return BusinessObject == null ? null : BusinessObject.Country; }
+            set { BusinessObject.Country = value; }
         }
     }
 }
