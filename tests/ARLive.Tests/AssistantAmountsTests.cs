@@ -80,7 +80,7 @@ namespace ARLive.Tests
         /// until Reset All.
         /// </summary>
         [Fact]
-        public void ReportableSuper_ListsTheAmounts_LinkingRecalculatesThem_EditsAreSaved_AndDoubleClickOpensTheCard()
+        public void ReportableSuper_ListsTheAmounts_LinkingRecalculatesThem_EditsAreSaved_AndTheArrowOpensTheCard()
         {
             using (var app = TestApp.Open())
             {
@@ -101,7 +101,7 @@ namespace ARLive.Tests
                     Ui.Click(f, "btnResetAll");
                     Assert.Equal(12410m, Get(f, Super, "Nguyen").SuperannuationAmount);
                     Set(f, Super, "Taylor", "SuperannuationAmount", 2000m);
-                    f.Find<GridControl>(Super).DoubleClickRow(Row(f, Super, "Taylor"));
+                    f.Find<GridControl>(Super).ClickArrow(Row(f, Super, "Taylor"));
                 }, d =>
                 {
                     Assert.Equal("CardDetailsView Sam Taylor", Opened(d));
@@ -111,6 +111,27 @@ namespace ARLive.Tests
                 Assert.Equal("1330 2000", Line(app, 105, 33));
                 Assert.Equal("12410 12410", Line(app, 101, 33));
                 Assert.Contains(Languages.PayrollPaymentSummary_ReportableSuperAmountsWarning_Message, app.Messages);
+            }
+        }
+
+        /// <summary>A negative amount typed in the super column's editor is refused.</summary>
+        [Fact]
+        public void ReportableSuper_ANegativeAmountIsRefused()
+        {
+            using (var app = TestApp.Open())
+            {
+                app.RunAssistant(f =>
+                {
+                    ToPage(f, 2);
+                    View(f, Super).FocusedRowHandle = Row(f, Super, "Nguyen");
+                    View(f, Super).FocusedColumn = View(f, Super).Columns["SuperannuationAmount"];
+                    View(f, Super).ShowEditor();
+                    Application.DoEvents();
+                    var host = f.Find<GridControl>(Super).All<DataGridView>().Single();
+                    host.EditingControl.Text = "-50";
+                    host.EndEdit();
+                    Assert.Equal(5000m, Get(f, Super, "Nguyen").SuperannuationAmount);
+                });
             }
         }
 
@@ -150,7 +171,7 @@ namespace ARLive.Tests
                     Page(f).Find<CheckEdit>("chkFbtExempt").Checked = true;
                     Set(f, Fbt, "Nguyen", "DisplayExemptFringeBenefitAmount", 2500);
                     Set(f, Fbt, "Brown", "FringeBenefitAmount", 4000m);
-                    f.Find<GridControl>(Fbt).DoubleClickRow(Row(f, Fbt, "Taylor"));
+                    f.Find<GridControl>(Fbt).ClickArrow(Row(f, Fbt, "Taylor"));
                 }, d =>
                 {
                     Assert.Equal("CardDetailsView Sam Taylor", Opened(d));
@@ -226,7 +247,7 @@ namespace ARLive.Tests
         }
 
         [Fact]
-        public void Review_ListsTheSummaries_TicksAndSelectAll_RemembersThem_AmendedIsSaved_AndDoubleClickOpensTheSummary()
+        public void Review_ListsTheSummaries_TicksAndSelectAll_RemembersThem_AmendedIsSaved_AndTheArrowOpensTheSummary()
         {
             using (var app = TestApp.Open(json => json["paymentSummarySessions"] = JArray.Parse(Session)))
             {
@@ -244,7 +265,7 @@ namespace ARLive.Tests
                     Next(f);
                     Assert.Equal(new[] { "Kowalski 1", "Nguyen 1", "Smith 1" }, Rows(f, Review, s => s.Checked ? 1 : 0).Where(r => r.EndsWith("1")));
                     Page(f).Find<RadioButton>("radAmendedPaySummary").PerformClick();
-                    f.Find<GridControl>(Review).DoubleClickRow(Row(f, Review, "Nguyen"));
+                    f.Find<GridControl>(Review).ClickArrow(Row(f, Review, "Nguyen"));
                 }, d =>
                 {
                     Assert.Equal("EmployeePaymentSummaryInfo Alice Nguyen", Opened(d));

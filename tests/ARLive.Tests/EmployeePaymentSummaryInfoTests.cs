@@ -70,7 +70,7 @@ namespace ARLive.Tests
                 {
                     var review = View(form, "grdPaymentSummaryReview");
                     Func<int> taylor = () => Row(review, r => ((UIEmployeePaymentSummary)r).EmployeeFullName.StartsWith("Taylor"));
-                    form.Find<GridControl>("grdPaymentSummaryReview").DoubleClickRow(taylor());
+                    form.Find<GridControl>("grdPaymentSummaryReview").ClickArrow(taylor());
                     var summary = (UIEmployeePaymentSummary)review.GetRow(taylor());
                     Assert.Equal("123456782", summary.EmployeeTFN);
                     Assert.Equal(15000m, summary.ReportableEmployeePaymentSummaryFieldLines.Single(l => l.ReportablePaymentSummaryFieldId == 1).Amount);

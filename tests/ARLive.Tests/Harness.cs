@@ -142,14 +142,14 @@ namespace ARLive.Tests
             else control.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>Double-clicks a shown row of a grid as a user does: the mouse on its last cell, then a double-click.</summary>
-        public static void DoubleClickRow(this DevExpress.XtraGrid.GridControl grid, int row)
+        /// <summary>Clicks the drill-down arrow of a shown row of a grid as a user does.</summary>
+        public static void ClickArrow(this DevExpress.XtraGrid.GridControl grid, int row)
         {
             Application.DoEvents();
             var host = grid.All<DataGridView>().Single();
-            var cell = host.GetCellDisplayRectangle(host.ColumnCount - 1, row, false);
-            Cursor.Position = host.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
-            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(host, new object[] { EventArgs.Empty });
+            var cell = host.GetCellDisplayRectangle(((VALNEVIK.Huxley.UI.Controls.External.ExtGridView)grid.MainView).DrilldownColumnIndex, row, false);
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(host,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
         }
     }
 }

@@ -17,6 +17,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public event KeyEventHandler KeyUp;
 
+        public event ChangingEventHandler EditValueChanging;
+
         public string Name { get; set; }
 
         public bool AutoHeight { get; set; } = true;
@@ -58,6 +60,14 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseKeyUp(object sender, KeyEventArgs e)
         {
             KeyUp?.Invoke(sender, e);
+        }
+
+        /// <summary>Raises EditValueChanging; false when a handler refuses the new value.</summary>
+        internal bool RaiseEditValueChanging(object sender, object newValue)
+        {
+            var args = new ChangingEventArgs(newValue);
+            EditValueChanging?.Invoke(sender, args);
+            return !args.Cancel;
         }
     }
 }

@@ -12,12 +12,13 @@ namespace VALNEVIK.Huxley.UI.Controls.External
     /// <summary>
     /// A grid view that can show a check column first (HasCheckableColumn) ticking the rows'
     /// <see cref="IUICheckable.Checked"/> (read-only rows cannot be ticked; a click on its header ticks
-    /// all rows, or unticks them when all are ticked), and raise DrillDownClicked when a row is
-    /// double-clicked (HasDrilldownColumn).
+    /// all rows, or unticks them when all are ticked), and a narrow drill-down column at DrilldownColumnIndex
+    /// (HasDrilldownColumn) whose arrow, clicked, raises DrillDownClicked with its row.
     /// </summary>
     public class ExtGridView : GridView
     {
         private GridColumn _checkColumn;
+        private GridColumn _drilldownColumn;
         private DataGridView _host;
 
         public ExtGridView()
@@ -31,7 +32,13 @@ namespace VALNEVIK.Huxley.UI.Controls.External
             };
             ShowingEditor += (s, e) =>
                 e.Cancel |= FocusedColumn == _checkColumn && _checkColumn != null && (GetFocusedRow() as IUICheckable)?.ReadOnly == true;
-            DoubleClick += (s, e) => OnDoubleClick();
+            CustomDrawCell += (s, e) =>
+            {
+                if (e.Column == _drilldownColumn)
+                {
+                    e.DisplayText = "\u25BA";
+                }
+            };
         }
 
         public event CheckedChangedEventHandler CheckColumnCheckedChanged;
@@ -62,7 +69,30 @@ namespace VALNEVIK.Huxley.UI.Controls.External
             }
         }
 
-        public bool HasDrilldownColumn { get; set; }
+        public bool HasDrilldownColumn
+        {
+            get { return _drilldownColumn != null; }
+            set
+            {
+                if (value == HasDrilldownColumn)
+                {
+                    return;
+                }
+                if (value)
+                {
+                    _drilldownColumn = new GridColumn { Caption = " ", Width = 20, VisibleIndex = 0 };
+                    _drilldownColumn.OptionsColumn.FixedWidth = true;
+                    _drilldownColumn.OptionsColumn.AllowSort = DefaultBoolean.False;
+                    _drilldownColumn.OptionsColumn.AllowFocus = false;
+                    Columns.Insert(DrilldownColumnIndex, _drilldownColumn);
+                }
+                else
+                {
+                    Columns.Remove(_drilldownColumn);
+                    _drilldownColumn = null;
+                }
+            }
+        }
 
         public int DrilldownColumnIndex { get; set; }
 
@@ -102,6 +132,14 @@ namespace VALNEVIK.Huxley.UI.Controls.External
                         CheckAll();
                     }
                 };
+                host.MouseClick += (s, e) =>
+                {
+                    var hit = CalcHitInfo(e.Location);
+                    if (e.Button == MouseButtons.Left && hit.InRowCell && hit.Column == _drilldownColumn)
+                    {
+                        DrillDownClicked?.Invoke(this, new DrilldownClickedArgs(GetRow(hit.RowHandle)));
+                    }
+                };
             }
         }
 
@@ -111,19 +149,6 @@ namespace VALNEVIK.Huxley.UI.Controls.External
             var rows = Enumerable.Range(0, RowCount).Where(handle => (GetRow(handle) as IUICheckable)?.ReadOnly != true).ToList();
             var check = rows.Any(handle => !Equals(GetRowCellValue(handle, _checkColumn), true));
             rows.ForEach(handle => SetRowCellValue(handle, _checkColumn, check));
-        }
-
-        private void OnDoubleClick()
-        {
-            if (!HasDrilldownColumn || GridControl == null)
-            {
-                return;
-            }
-            var hit = CalcHitInfo(GridControl.PointToClient(Control.MousePosition));
-            if (hit.InRowCell && hit.Column != _checkColumn)
-            {
-                DrillDownClicked?.Invoke(this, new DrilldownClickedArgs(GetRow(hit.RowHandle)));
-            }
         }
     }
 }

@@ -28,6 +28,7 @@ namespace VALNEVIK.Huxley.UI.Forms.BaseForms
         public BaseViewWithRepository()
         {
             DisplayWithoutCents = false;
+            PosOnlyMoneyCalcEdit.EditValueChanging += (s, e) => e.Cancel = e.NewValue is decimal amount && amount < 0;
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress XtraGrid: written on plain WinForms controls.
-using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -14,8 +13,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event KeyEventHandler KeyDown;
 
         public event MouseEventHandler MouseDown;
-
-        public event EventHandler DoubleClick;
 
         public string Name { get; set; }
 
@@ -66,11 +63,6 @@ namespace DevExpress.XtraGrid.Views.Base
         protected void RaiseMouseDown(MouseEventArgs e)
         {
             MouseDown?.Invoke(this, e);
-        }
-
-        protected void RaiseDoubleClick()
-        {
-            DoubleClick?.Invoke(this, EventArgs.Empty);
         }
     }
 }

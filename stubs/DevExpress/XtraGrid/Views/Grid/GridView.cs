@@ -132,7 +132,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.KeyDown += OnKeyDown;
             grid.KeyUp += (s, e) => FocusedColumn?.ColumnEdit?.RaiseKeyUp(this, e);
             grid.MouseDown += (s, e) => RaiseMouseDown(e);
-            grid.DoubleClick += (s, e) => RaiseDoubleClick();
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.HandleCreated += (s, e) => RequestLayout();
             grid.TabHandler = HandleTab;
@@ -474,7 +473,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             decimal number;
             if (calc != null && decimal.TryParse(Convert.ToString(value), NumberStyles.Currency, CultureInfo.CurrentCulture, out number))
                 value = Math.Round(number, calc.Precision);
-            if (Convert.ToString(value, CultureInfo.CurrentCulture) != Convert.ToString(GetRowCellValue(handle, column), CultureInfo.CurrentCulture))
+            if (Convert.ToString(value, CultureInfo.CurrentCulture) != Convert.ToString(GetRowCellValue(handle, column), CultureInfo.CurrentCulture)
+                && column.ColumnEdit?.RaiseEditValueChanging(this, value) != false)
                 SetRowCellValue(handle, column, value);
         }
 
@@ -485,7 +485,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (handle < 0 || column == null || CustomDrawCell == null)
                 return;
             var appearance = new AppearanceObject();
-            CustomDrawCell(this, new RowCellCustomDrawEventArgs(handle, column, appearance));
+            var args = new RowCellCustomDrawEventArgs(handle, column, appearance, e.Value as string);
+            CustomDrawCell(this, args);
+            if (e.Value is string)
+                e.Value = args.DisplayText;
             if (!appearance.BackColor.IsEmpty)
                 e.CellStyle.BackColor = appearance.BackColor;
             if (appearance.Font != null)
