@@ -193,12 +193,12 @@ namespace ARLive.Tests
         }
 
         /// <summary>
-        /// An employee without a street stops the page and opens the card; once the street is saved there, the page moves on.
+        /// An employee whose card holds no address stops the page and opens the card; once the address is saved there, the page moves on.
         /// </summary>
         [Fact]
         public void FringeBenefits_AMissingStreetOpensTheEmployeeCard_WhereItIsSaved()
         {
-            using (var app = TestApp.Open(j => j["cards"][4]["addresses"][0]["street"] = ""))
+            using (var app = TestApp.Open(j => j["cards"][4]["addresses"] = new JArray()))
             {
                 app.RunAssistant(f =>
                 {
@@ -208,6 +208,9 @@ namespace ARLive.Tests
                 {
                     Assert.Equal("CardDetailsView Sam Taylor", Opened(d));
                     d.Find<TextEdit>("txtStreet").Text = "9 Booth Street";
+                    d.Find<TextEdit>("txtSuburb").Text = "Annandale";
+                    d.Find<TextEdit>("txtPostcode").Text = "2038";
+                    d.Find<TextEdit>("txtState").Text = "NSW";
                     Ui.Click(d, "btnOk");
                 }, f =>
                 {
@@ -215,7 +218,8 @@ namespace ARLive.Tests
                     Assert.IsType<PaymentSummaryReview>(Page(f));
                 });
                 Assert.Equal(Languages.PaymentSummary_NoStreet, app.Messages.Single());
-                Assert.Equal("9 Booth Street", (string)app.Saved["cards"][4]["addresses"][0]["street"]);
+                var address = app.Saved["cards"].Single(c => (int)c["id"] == 5)["addresses"].Single();
+                Assert.Equal("9 Booth Street Annandale 2038 NSW", string.Join(" ", new[] { "street", "city", "postalCode", "state" }.Select(p => (string)address[p])));
             }
         }
 

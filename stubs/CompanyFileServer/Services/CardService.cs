@@ -14,7 +14,16 @@ namespace VALNEVIK.StandIns.CompanyFileServer.Services
             _server = server;
         }
 
-        public ICard GetItemById(int id) => CompanyFileJson.Copy(_server.Card(id));
+        public ICard GetItemById(int id)
+        {
+            // Every card keeps its address slots on the server, so the first one is there to fill.
+            var card = (Card)CompanyFileJson.Copy(_server.Card(id));
+            if (card?.Addresses.Count == 0)
+            {
+                card.Addresses.Add(new CardAddress { AddressIndex = 1 });
+            }
+            return card;
+        }
 
         public void UpdateItem(ICard item)
         {
