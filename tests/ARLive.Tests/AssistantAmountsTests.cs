@@ -82,7 +82,8 @@ namespace ARLive.Tests
         [Fact]
         public void ReportableSuper_ListsTheAmounts_LinkingRecalculatesThem_EditsAreSaved_AndTheArrowOpensTheCard()
         {
-            using (var app = TestApp.Open())
+            // The template also links a category that is no longer a superannuation category.
+            using (var app = TestApp.Open(j => ((JArray)j["dataTemplates"][0]["lines"].Single(l => (int)l["id"] == 33)["relatedPayrollCategories"]).Add(JObject.Parse("{payrollCategoryId:99}"))))
             {
                 app.RunAssistant(f =>
                 {
@@ -111,6 +112,29 @@ namespace ARLive.Tests
                 Assert.Equal("1330 2000", Line(app, 105, 33));
                 Assert.Equal("12410 12410", Line(app, 101, 33));
                 Assert.Contains(Languages.PayrollPaymentSummary_ReportableSuperAmountsWarning_Message, app.Messages);
+            }
+        }
+
+        /// <summary>Space on the changed mark of a row puts its generated amount back, which is saved on leaving.</summary>
+        [Fact]
+        public void ReportableSuper_RevertingARow_IsSavedOnLeaving()
+        {
+            using (var app = TestApp.Open())
+            {
+                app.RunAssistant(f =>
+                {
+                    ToPage(f, 2);
+                    Set(f, Super, "Nguyen", "SuperannuationAmount", 5600m);
+                    Next(f);
+                    Assert.Equal("5000 5600", Line(app, 101, 33));
+                    Ui.Click(f, "btnWizardBack");
+                    View(f, Super).FocusedRowHandle = Row(f, Super, "Nguyen");
+                    View(f, Super).FocusedColumn = View(f, Super).Columns["HasUserChangedSuperAmount"];
+                    typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(f.Find<GridControl>(Super).All<DataGridView>().Single(), new object[] { new KeyEventArgs(Keys.Space) });
+                    Next(f);
+                });
+                Assert.Equal("5000 5000", Line(app, 101, 33));
             }
         }
 
@@ -203,6 +227,7 @@ namespace ARLive.Tests
                 app.RunAssistant(f =>
                 {
                     ToPage(f, 3);
+                    Set(f, Fbt, "Smith", "FringeBenefitAmount", 4000m);
                     Next(f);
                 }, d =>
                 {
@@ -214,9 +239,11 @@ namespace ARLive.Tests
                     Ui.Click(d, "btnOk");
                 }, f =>
                 {
+                    Assert.Equal(4000m, Get(f, Fbt, "Smith").FringeBenefitAmount);
                     Next(f);
                     Assert.IsType<PaymentSummaryReview>(Page(f));
                 });
+                Assert.Equal("3250 4000", Line(app, 104, 34));
                 Assert.Equal(Languages.PaymentSummary_NoStreet, app.Messages.Single());
                 var address = app.Saved["cards"].Single(c => (int)c["id"] == 5)["addresses"].Single();
                 Assert.Equal("9 Booth Street Annandale 2038 NSW", string.Join(" ", new[] { "street", "city", "postalCode", "state" }.Select(p => (string)address[p])));

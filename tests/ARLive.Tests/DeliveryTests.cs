@@ -122,6 +122,26 @@ namespace ARLive.Tests
             }
         }
 
+        /// <summary>A send that fails (the outbox can't be made) shows the error and keeps the form open.</summary>
+        [Fact]
+        public void Email_ASendingError_KeepsTheFormOpen()
+        {
+            using (var app = TestApp.Open())
+            {
+                File.WriteAllText(Path.Combine(app.Folder, "Outbox"), "");
+                app.RunAssistant(FromReview("btnPrint", null, form =>
+                {
+                    EmailTab(form);
+                    Ui.Click(form, "btnOk");
+                }, form =>
+                {
+                    Assert.NotEmpty(form.Controls.Find("tabCtrlPrintEmailPaymentSummaries", true));
+                    Ui.Click(form, "btnCancel");
+                }));
+                Assert.Contains("Outbox' already exists", app.Messages.Last());
+            }
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]

@@ -74,14 +74,15 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 
         /// <summary>
         /// The specification and its data template come from the container and are injected into
-        /// the record; the template is injected only when a specification is present.
+        /// the record; the template is injected only when a specification is present. With no
+        /// container (opened for a year) nothing is injected and the record loads them itself.
         /// </summary>
         private void SetupElectronicReportingSpecFromContainer(UIPaymentSummarySession dataRecord, ILinkSuperannuationCategoriesContainer container)
         {
-            dataRecord.InjectElectronicReportingSpec(container.ElectronicReportingSpecification);
+            dataRecord.InjectElectronicReportingSpec(container?.ElectronicReportingSpecification);
             if (dataRecord.ElectronicReportingSpecification != null)
             {
-                dataRecord.ElectronicReportingSpecification.InjectElectronicReportingSpecificationDataTemplate(container.ElectronicReportingSpecificationDataTemplate);
+                dataRecord.ElectronicReportingSpecification.InjectElectronicReportingSpecificationDataTemplate(container?.ElectronicReportingSpecificationDataTemplate);
             }
         }
 
@@ -175,9 +176,10 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
             {
                 // Copies the loop variable so the lambda below captures this iteration's value.
                 var category = line;
-                // Throws if a linked category id is missing from the listed categories, because
-                // FirstOrDefault then returns null before Checked is set.
-                SuperannuationPayrollCategories.FirstOrDefault(a => a.Id == category.PayrollCategoryId).Checked = true;
+                // A linked category id missing from the listed categories is skipped.
+                var listed = SuperannuationPayrollCategories.FirstOrDefault(a => a.Id == category.PayrollCategoryId);
+                if (listed != null)
+                    listed.Checked = true;
             }
         }
 

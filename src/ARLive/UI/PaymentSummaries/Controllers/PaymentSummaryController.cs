@@ -532,7 +532,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 
         /// <summary>
         /// Returns whether the printer reported that it printed. The completed handler is attached
-        /// on every call and never detached, so repeated prints add duplicate handlers.
+        /// once, however often this is called.
         /// </summary>
         public bool PrintPaymentSummaryReport(IEnumerable<UIEmployeePaymentSummary> getEmployeePaymentSummaryToPrint, int numberOfCopiesToPrint = 1)
         {
@@ -540,6 +540,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
             var employeePaymentEvents = getEmployeePaymentSummaryToPrint.ToList();
 
             PaymentSummariesWerePrinted = false;
+            _formsFactory.PrintingCompleted -= PrintingCompleted_EventHandler;
             _formsFactory.PrintingCompleted += PrintingCompleted_EventHandler;
 
             Dictionary<FormTemplateDefinition, IEnumerable<FormPrintingParams>> formsBatch;
@@ -1602,7 +1603,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
         }
 
         /// <summary>
-        /// Checks every loaded summary, not only the one passed in. Single() requires exactly one
+        /// Checks only the summaries passed in. Single() requires exactly one
         /// fringe benefit line and one exempt line per summary. A summary that fails the minimum
         /// has both amounts reset to 0, and the last such result is returned.
         /// </summary>
@@ -1610,7 +1611,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
         {
             bool anyError = false;
             IUIValidationResult result = null;
-            foreach (var eps in EmployeePaymentSummaries)
+            foreach (var eps in employeePaymentSummaries)
             {
                 var fbLine = eps.ReportableEmployeePaymentSummaryFieldLines.OfType<UIFringeBenefitEmployeePaymentSummaryField>().Single();
                 var efbLine = eps.ReportableEmployeePaymentSummaryFieldLines.OfType<UIExemptFringeBenefitEmployeePaymentSummaryField>().Single();

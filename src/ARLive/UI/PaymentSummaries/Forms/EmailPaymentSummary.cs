@@ -121,11 +121,9 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                 return;
             }
             
-            PerformAction(() => Controller.SendEmails());
-
-            // This is reached only after PerformAction returns. Sending errors it handles, such as
-            // an address validation failure, still close the form.
-            args.CloseForm = true;
+            // Sending errors that PerformAction handles, such as an address validation failure,
+            // leave the form open.
+            args.CloseForm = PerformAction(() => Controller.SendEmails());
         }
 
         private void SetSelectedRow(EmployeeWithEmail selectedRow)

@@ -563,10 +563,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         {
             if (e.KeyCode == Keys.Space)
             {
-                // This test uses "grdColAmountChanged", the name of the payment summary column, so
-                // it matches only a column by that name in the ETP view.
                 if (grdvETPInfo.FocusedColumn != null &&
-                    grdvETPInfo.FocusedColumn.Name == "grdColAmountChanged")
+                    grdvETPInfo.FocusedColumn.Name == "grdColETPAmountChanged")
                 {
                     RevertETPAmount(CurrentlySelectedETP);
                 }

@@ -166,11 +166,13 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             catch (PathTooLongException)
             {
                 MessageBoxAlert.ShowErrorMessage(PaymentSummary_Empdupe_NameTooLong);
+                sfd.Dispose();
                 return string.Empty;
             }
 
             if (string.IsNullOrEmpty(saveAsFileName))
             {
+                sfd.Dispose();
                 return string.Empty;
             }
             // The dialog may return a name without the ".A01" extension, so it is appended here.

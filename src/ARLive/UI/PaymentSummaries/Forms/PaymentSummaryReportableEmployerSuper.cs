@@ -160,8 +160,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             //also, if the new page is the page that we dont need to worry about warning about, then also avoid the warning
             bool warnAboutNonZeroLines = !FormClosing && (args.ActivatingPage is PaymentSummaryReportableFringeBenefit);
             // The save runs only when something may have changed on this page: a grid edit, a
-            // drill-down, Link Superannuation Categories or Reset All. Any of these sets the flag,
-            // and OnPageActivated clears it again.
+            // drill-down, Link Superannuation Categories, a row's revert or Reset All. Any of these
+            // sets the flag, and OnPageActivated clears it again.
             if (_superValueGotChangedManually)
             {
                 if (!PerformAction(o => SavePaymentSummaryEmployeeData(warnAboutNonZeroLines), null))
@@ -232,6 +232,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 
         private void RevertAmount(UIEmployeePaymentSummary currentlySelected)
         {
+            _superValueGotChangedManually = true;
             Controller.CalculateRegeneratedAmountsSuperPageSingle(currentlySelected);
             // Recalculates only this row's generated amount, then overwrites any manual value with
             // it. Afterwards the focus moves to the amount column and opens its editor, so the

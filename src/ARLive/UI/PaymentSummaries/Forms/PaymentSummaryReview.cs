@@ -152,11 +152,11 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 
         public override void OnPageLeaving(PageLeavingEventArgs args)
         {
-            // The validation result becomes the cancel flag. Any cancel already set by an earlier
+            // A failed validation sets the cancel flag. Any cancel already set by an earlier
             // handler is passed in, so no new validation runs and the cancel stays in place.
             Controller.PerformActionWithWaitAnimationSpinner((() =>
             {
-                args.Cancel = !ValidateSelectedPaymentSummaries(args.ActivatingPage.GetType(), args.Cancel);
+                args.Cancel |= !ValidateSelectedPaymentSummaries(args.ActivatingPage.GetType(), args.Cancel);
             }));
 
             // The handler is detached only when the page is really left. A cancelled move keeps it
@@ -341,6 +341,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             string folderPath = folderBrowserDialog.ShowDialog() == DialogResult.OK
                 ? folderBrowserDialog.SelectedPath
                 : null;
+            folderBrowserDialog.Dispose();
 
             if (string.IsNullOrEmpty(folderPath))
             {
@@ -350,7 +351,6 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             // Storing the folder means the next save in this session opens the dialog at that
             // folder.
             Controller.SessionStore.SetString(StoreKeys.PaymentSummary_Folder, folderPath);
-            folderBrowserDialog.Dispose();
             return folderPath;
         }
 

@@ -224,8 +224,9 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
             }
             set
             {
-                // The setter never looks the line up itself, so a value set before any getter has
-                // run is dropped, and it is always dropped when no superannuation line exists.
+                // The line is looked up as the getter does; the value is dropped only when no
+                // superannuation line exists.
+                _superannuationLineLink = _superannuationLineLink ?? ReportableEmployeePaymentSummaryFieldLines.OfType<UISuperannuationEmployeePaymentSummaryField>().FirstOrDefault();
                 if (_superannuationLineLink == null)
                 {
                     return;
@@ -258,8 +259,8 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
             }
             set
             {
-                // As with super, the setter only writes through to a link that a getter has
-                // already cached.
+                // As with super, the line is looked up as the getter does.
+                _fringeBenefitLineLink = _fringeBenefitLineLink ?? ReportableEmployeePaymentSummaryFieldLines.OfType<UIFringeBenefitEmployeePaymentSummaryField>().FirstOrDefault();
                 if (_fringeBenefitLineLink != null)
                 {
                     _fringeBenefitLineLink.Amount = value;
@@ -270,7 +271,7 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
         public UIFringeBenefitEmployeePaymentSummaryField FringeBenefitLineLink
         {
             // Returns only the cached link and does no lookup, so it stays null until
-            // FringeBenefitAmount has been read.
+            // FringeBenefitAmount has been read or set.
             get { return _fringeBenefitLineLink; }
         }
 
