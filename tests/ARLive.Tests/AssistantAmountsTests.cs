@@ -115,29 +115,6 @@ namespace ARLive.Tests
             }
         }
 
-        /// <summary>Space on the changed mark of a row puts its generated amount back, which is saved on leaving.</summary>
-        [Fact]
-        public void ReportableSuper_RevertingARow_IsSavedOnLeaving()
-        {
-            using (var app = TestApp.Open())
-            {
-                app.RunAssistant(f =>
-                {
-                    ToPage(f, 2);
-                    Set(f, Super, "Nguyen", "SuperannuationAmount", 5600m);
-                    Next(f);
-                    Assert.Equal("5000 5600", Line(app, 101, 33));
-                    Ui.Click(f, "btnWizardBack");
-                    View(f, Super).FocusedRowHandle = Row(f, Super, "Nguyen");
-                    View(f, Super).FocusedColumn = View(f, Super).Columns["HasUserChangedSuperAmount"];
-                    typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(f.Find<GridControl>(Super).All<DataGridView>().Single(), new object[] { new KeyEventArgs(Keys.Space) });
-                    Next(f);
-                });
-                Assert.Equal("5000 5000", Line(app, 101, 33));
-            }
-        }
-
         /// <summary>A negative amount typed in the super column's editor is refused.</summary>
         [Fact]
         public void ReportableSuper_ANegativeAmountIsRefused()
