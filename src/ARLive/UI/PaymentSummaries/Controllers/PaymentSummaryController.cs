@@ -1603,9 +1603,9 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
         }
 
         /// <summary>
-        /// Checks only the summaries passed in. Single() requires exactly one
-        /// fringe benefit line and one exempt line per summary. A summary that fails the minimum
-        /// has both amounts reset to 0, and the last such result is returned.
+        /// Checks only the summaries passed in. Single() requires exactly one fringe benefit line
+        /// and one exempt line per summary. A summary that fails the minimum has both amounts reset
+        /// to 0, and the last such result is returned.
         /// </summary>
         public IUIValidationResult ValidateFringeBenefitLines(List<UIEmployeePaymentSummary> employeePaymentSummaries)
         {
