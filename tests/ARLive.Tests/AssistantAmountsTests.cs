@@ -254,6 +254,23 @@ namespace ARLive.Tests
             }
         }
 
+        /// <summary>Leaving an edited row checks the minimum of that row alone, not of another employee's amount.</summary>
+        [Fact]
+        public void FringeBenefits_LeavingAnEditedRow_ChecksOnlyThatRow()
+        {
+            using (var app = TestApp.Open(j => j["payrollDetails"].Single(d => (int)d["id"] == 104)["reportableFringeBenefits"] = 1500m))
+            {
+                app.RunAssistant(f =>
+                {
+                    ToPage(f, 3);
+                    Set(f, Fbt, "Brown", "FringeBenefitAmount", 4000m);
+                    View(f, Fbt).FocusedRowHandle = Row(f, Fbt, "Nguyen");
+                    Assert.Equal(1500m, Get(f, Fbt, "Smith").FringeBenefitAmount);
+                    Assert.Empty(app.Messages);
+                });
+            }
+        }
+
         [Fact]
         public void Review_ListsTheSummaries_TicksAndSelectAll_RemembersThem_AmendedIsSaved_AndTheArrowOpensTheSummary()
         {
