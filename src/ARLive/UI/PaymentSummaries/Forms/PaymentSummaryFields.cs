@@ -95,8 +95,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         }
 
         /// <summary>
-        /// Both grids are rebound on every activation. The field list shows only the standard field
-        /// lines.
+        /// Both grids are rebound on every activation. The field list shows the standard field
+        /// lines, the nameable fields among them, as they derive from the standard field.
         /// </summary>
         protected void BindContainerFields()
         {

@@ -47,8 +47,8 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
         public string GeneratedDescription { get; set; }
 
         /// <summary>
-        /// Reading always returns GeneratedDescription. A value that is set goes only into a
-        /// private field.
+        /// Reading returns GeneratedDescription and a value that is set goes only into a private
+        /// field; only nameable lines take an edited description, and they override this.
         /// </summary>
         public virtual string Description
         {
