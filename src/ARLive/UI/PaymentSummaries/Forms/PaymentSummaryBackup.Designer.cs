@@ -50,7 +50,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 
 		private void btnBackup_Click(object sender, EventArgs e)
 		{
-			EntityInfo anEntity = new EntityInfo((Type)null, null, EditMode.AddMode, new object[1]
+			EntityInfo anEntity = new EntityInfo(null, null, EditMode.AddMode, new object[]
 			{
 				UIViewType.PerkBackupAndRestore
 			});
@@ -81,14 +81,14 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 			((System.ComponentModel.ISupportInitialize)StdMoneyCalcEdit).BeginInit();
 			((System.ComponentModel.ISupportInitialize)PosOnlyMoneyCalcEdit).BeginInit();
 			((System.ComponentModel.ISupportInitialize)repDateEdit).BeginInit();
-			((System.ComponentModel.ISupportInitialize)((RepositoryItemDateEdit)repDateEdit).CalendarTimeProperties).BeginInit();
+			((System.ComponentModel.ISupportInitialize)repDateEdit.CalendarTimeProperties).BeginInit();
 			((System.ComponentModel.ISupportInitialize)LocationGridLookupEditor).BeginInit();
 			((System.ComponentModel.ISupportInitialize)ActivityGridLookupEditor).BeginInit();
 			((System.ComponentModel.ISupportInitialize)ItemActivityGridLookupEditor).BeginInit();
 			((System.ComponentModel.ISupportInitialize)PayrollCategoryGridLookupEditor).BeginInit();
 			((System.ComponentModel.ISupportInitialize)RepositoryMemoEdit).BeginInit();
-			((Control)this).SuspendLayout();
-			((EditorsRepositoryBase)inplaceEditorRepository).Items.AddRange(new RepositoryItem[13]
+			base.SuspendLayout();
+			inplaceEditorRepository.Items.AddRange(new RepositoryItem[]
 			{
 				AccountGridLookupEditor,
 				TaxGridLookupEditor,
@@ -104,60 +104,60 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 				ActivityGridLookupEditor,
 				RepositoryMemoEdit
 			});
-			((Control)(object)lblPageMessage).Location = new Point(80, 55);
-			((Control)(object)lblPageMessage).Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
-			((Control)(object)lblPageMessage).Name = "lblPageMessage";
-			((Control)(object)lblPageMessage).Size = new Size(372, 27);
-			((Control)(object)lblPageMessage).TabIndex = 16;
-			((Control)(object)lblPageMessage).Text = "Now that you have finished preparing your payment summaries, you should make a backup of your company file.";
-			((Control)(object)lblPageTitle).AutoSize = true;
-			((Control)(object)lblPageTitle).Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			((Control)(object)lblPageTitle).ForeColor = SystemColors.ControlDark;
-			((Control)(object)lblPageTitle).Location = new Point(20, 20);
-			((Control)(object)lblPageTitle).Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
-			((Control)(object)lblPageTitle).Name = "lblPageTitle";
-			((Control)(object)lblPageTitle).Size = new Size(132, 20);
-			((Control)(object)lblPageTitle).TabIndex = 15;
-			((Control)(object)lblPageTitle).Text = "Make a Backup";
-			((Control)(object)lblPageMessage2).Location = new Point(80, 90);
-			((Control)(object)lblPageMessage2).Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
-			((Control)(object)lblPageMessage2).Name = "lblPageMessage2";
-			((Control)(object)lblPageMessage2).Size = new Size(372, 27);
-			((Control)(object)lblPageMessage2).TabIndex = 17;
-			((Control)(object)lblPageMessage2).Text = "To make a backup of your company file now, click Backup, or click Finish to close this Assistant.";
-			((Control)(object)lblWarningHeading).Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			((Control)(object)lblWarningHeading).Location = new Point(20, 55);
-			((Control)(object)lblWarningHeading).Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
-			((Control)(object)lblWarningHeading).Name = "lblWarningHeading";
-			((Control)(object)lblWarningHeading).Size = new Size(60, 15);
-			((Control)(object)lblWarningHeading).TabIndex = 18;
-			((Control)(object)lblWarningHeading).Text = "Warning:";
-			((BaseStyleControl)(object)btnBackup).Appearance.Options.UseTextOptions = true;
-			((BaseStyleControl)(object)btnBackup).Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-			((BaseStyleControl)(object)btnBackup).Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+			lblPageMessage.Location = new Point(80, 55);
+			lblPageMessage.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
+			lblPageMessage.Name = "lblPageMessage";
+			lblPageMessage.Size = new Size(372, 27);
+			lblPageMessage.TabIndex = 16;
+			lblPageMessage.Text = "Now that you have finished preparing your payment summaries, you should make a backup of your company file.";
+			lblPageTitle.AutoSize = true;
+			lblPageTitle.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			lblPageTitle.ForeColor = SystemColors.ControlDark;
+			lblPageTitle.Location = new Point(20, 20);
+			lblPageTitle.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
+			lblPageTitle.Name = "lblPageTitle";
+			lblPageTitle.Size = new Size(132, 20);
+			lblPageTitle.TabIndex = 15;
+			lblPageTitle.Text = "Make a Backup";
+			lblPageMessage2.Location = new Point(80, 90);
+			lblPageMessage2.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
+			lblPageMessage2.Name = "lblPageMessage2";
+			lblPageMessage2.Size = new Size(372, 27);
+			lblPageMessage2.TabIndex = 17;
+			lblPageMessage2.Text = "To make a backup of your company file now, click Backup, or click Finish to close this Assistant.";
+			lblWarningHeading.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			lblWarningHeading.Location = new Point(20, 55);
+			lblWarningHeading.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
+			lblWarningHeading.Name = "lblWarningHeading";
+			lblWarningHeading.Size = new Size(60, 15);
+			lblWarningHeading.TabIndex = 18;
+			lblWarningHeading.Text = "Warning:";
+			btnBackup.Appearance.Options.UseTextOptions = true;
+			btnBackup.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+			btnBackup.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
 			btnBackup.ImageAlign = ContentAlignment.MiddleLeft;
-			((SimpleButton)(object)btnBackup).ImageLocation = ImageLocation.MiddleCenter;
-			((Control)(object)btnBackup).Location = new Point(404, 139);
-			((Control)(object)btnBackup).Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
-			((Control)(object)btnBackup).Name = "btnBackup";
-			((Control)(object)btnBackup).Size = new Size(75, 23);
-			((Control)(object)btnBackup).TabIndex = 19;
-			((Control)(object)btnBackup).Text = "&Backup";
+			btnBackup.ImageLocation = ImageLocation.MiddleCenter;
+			btnBackup.Location = new Point(404, 139);
+			btnBackup.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
+			btnBackup.Name = "btnBackup";
+			btnBackup.Size = new Size(75, 23);
+			btnBackup.TabIndex = 19;
+			btnBackup.Text = "&Backup";
 			btnBackup.TextAlign = ContentAlignment.MiddleCenter;
-			((Control)(object)btnBackup).Click += new EventHandler(btnBackup_Click);
+			btnBackup.Click += new EventHandler(btnBackup_Click);
 			base.Appearance.BackColor = Color.Transparent;
 			base.Appearance.Options.UseBackColor = true;
-			((ContainerControl)this).AutoScaleDimensions = new SizeF(6f, 13f);
-			((ContainerControl)this).AutoScaleMode = AutoScaleMode.Font;
-			((Control)this).Controls.Add((Control)(object)btnBackup);
-			((Control)this).Controls.Add((Control)(object)lblWarningHeading);
-			((Control)this).Controls.Add((Control)(object)lblPageMessage2);
-			((Control)this).Controls.Add((Control)(object)lblPageMessage);
-			((Control)this).Controls.Add((Control)(object)lblPageTitle);
+			base.AutoScaleDimensions = new SizeF(6f, 13f);
+			base.AutoScaleMode = AutoScaleMode.Font;
+			base.Controls.Add(btnBackup);
+			base.Controls.Add(lblWarningHeading);
+			base.Controls.Add(lblPageMessage2);
+			base.Controls.Add(lblPageMessage);
+			base.Controls.Add(lblPageTitle);
 			base.FormProperties.ShowToolStrip = true;
-			((Control)this).Name = "PaymentSummaryBackup";
+			base.Name = "PaymentSummaryBackup";
 			base.PageText = "Make a Backup";
-			((Control)this).Size = new Size(530, 515);
+			base.Size = new Size(530, 515);
 			base.WindowHelpContextID = 9;
 			base.WindowHelpID = WindowID.HELPID_PAYSUM_BACKUP;
 			((System.ComponentModel.ISupportInitialize)AccountGridLookupEditor).EndInit();
@@ -167,21 +167,21 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 			((System.ComponentModel.ISupportInitialize)ItemGridLookupEditor).EndInit();
 			((System.ComponentModel.ISupportInitialize)StdMoneyCalcEdit).EndInit();
 			((System.ComponentModel.ISupportInitialize)PosOnlyMoneyCalcEdit).EndInit();
-			((System.ComponentModel.ISupportInitialize)((RepositoryItemDateEdit)repDateEdit).CalendarTimeProperties).EndInit();
+			((System.ComponentModel.ISupportInitialize)repDateEdit.CalendarTimeProperties).EndInit();
 			((System.ComponentModel.ISupportInitialize)repDateEdit).EndInit();
 			((System.ComponentModel.ISupportInitialize)LocationGridLookupEditor).EndInit();
 			((System.ComponentModel.ISupportInitialize)ActivityGridLookupEditor).EndInit();
 			((System.ComponentModel.ISupportInitialize)ItemActivityGridLookupEditor).EndInit();
 			((System.ComponentModel.ISupportInitialize)PayrollCategoryGridLookupEditor).EndInit();
 			((System.ComponentModel.ISupportInitialize)RepositoryMemoEdit).EndInit();
-			((Control)this).ResumeLayout(false);
-			((Control)this).PerformLayout();
+			base.ResumeLayout(false);
+			base.PerformLayout();
 		}
 
 		protected override void ApplyUACPolicy()
 		{
 			base.ApplyUACPolicy();
-			ICanForceDisabled[] items = new ICanForceDisabled[1]
+			ICanForceDisabled[] items = new ICanForceDisabled[]
 			{
 				btnBackup
 			};
@@ -189,7 +189,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 			{
 				{
 					SystemEntitlementId.Backup,
-					new ICanForceDisabled[1]
+					new ICanForceDisabled[]
 					{
 						btnBackup
 					}
