@@ -103,8 +103,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 		public decimal CalculateTax(IElectronicReportingSpecificationDataTemplate electronicReportingSpecificationDataTemplate)
 		{
 			// Fields are whole dollars
-			var tax = GetDollars(electronicReportingSpecificationDataTemplate, TotalTaxWithheldName, string.Empty);
-			return tax;
+			return GetDollars(electronicReportingSpecificationDataTemplate, TotalTaxWithheldName, string.Empty);
 		}
 
 		/// <summary>
@@ -118,51 +117,46 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 
 			// Lump Sum A is kept in two lines, one for termination and one for redundancy, and the
 			// two are summed here.
-			var lumpAAfunecessory = CalculateATermination(electronicReportingSpecificationDataTemplate);
-			var lumpAFuneral = CalculateRedundancy(electronicReportingSpecificationDataTemplate);
-			var lumpsumA = PayrollUtility.LimitAtoMaximum(lumpAAfunecessory + lumpAFuneral);
+			var lumpATermination = CalculateATermination(electronicReportingSpecificationDataTemplate);
+			var lumpARedundancy = CalculateRedundancy(electronicReportingSpecificationDataTemplate);
+			var lumpsumA = PayrollUtility.LimitAtoMaximum(lumpATermination + lumpARedundancy);
 
-			var lumpSumBTax = GetDollars(electronicReportingSpecificationDataTemplate, LumpSumPaymentsBName, string.Empty);
-			var lumpSumEtax = CalculateLumpSumE(electronicReportingSpecificationDataTemplate, payrollYear);
+			var lumpSumB = GetDollars(electronicReportingSpecificationDataTemplate, LumpSumPaymentsBName, string.Empty);
+			var lumpSumE = CalculateLumpSumE(electronicReportingSpecificationDataTemplate, payrollYear);
 
-			var cdepWagesTax = GetDollars(electronicReportingSpecificationDataTemplate, CdepSalaryOrWagesName, string.Empty);
+			var cdepWages = GetDollars(electronicReportingSpecificationDataTemplate, CdepSalaryOrWagesName, string.Empty);
 
-			// lumpSumBTax is an int, so the division by 20 drops the remainder: 39 gives 1 and 19
+			// lumpSumB is an int, so the division by 20 drops the remainder: 39 gives 1 and 19
 			// gives 0.
-			var taxableAmount = grossPayment + allowanceTotal + lumpsumA + (lumpSumBTax / 20) + lumpSumEtax + cdepWagesTax;
+			var taxableAmount = grossPayment + allowanceTotal + lumpsumA + (lumpSumB / 20) + lumpSumE + cdepWages;
 			return PayrollUtility.LimitAtoMaximum(taxableAmount);
 		}
 
 		public decimal CalculateEtpTaxableComponent(IElectronicReportingSpecificationDataTemplate electronicReportingSpecificationDataTemplate)
 		{
 			// Fields are whole dollars
-			var etpTaxableComponent = GetDollars(electronicReportingSpecificationDataTemplate, EtpTaxableComponentName, string.Empty);
-			return etpTaxableComponent;
+			return GetDollars(electronicReportingSpecificationDataTemplate, EtpTaxableComponentName, string.Empty);
 		}
 
 		public decimal CalculateEtpTaxFreeComponent(IElectronicReportingSpecificationDataTemplate electronicReportingSpecificationDataTemplate)
 		{
-			var etpTaxFreeComponent = GetDollars(electronicReportingSpecificationDataTemplate, EtpTaxFreeComponentName, string.Empty);
-			return etpTaxFreeComponent;
+			return GetDollars(electronicReportingSpecificationDataTemplate, EtpTaxFreeComponentName, string.Empty);
 		}
 
 		public decimal CalculateEtpTaxWithheld(IElectronicReportingSpecificationDataTemplate electronicReportingSpecificationDataTemplate)
 		{
 			// Fields are whole dollars
-			var etpTaxWithheld = GetDollars(electronicReportingSpecificationDataTemplate, EtpTaxWithheldName, string.Empty);
-			return etpTaxWithheld;
+			return GetDollars(electronicReportingSpecificationDataTemplate, EtpTaxWithheldName, string.Empty);
 		}
 
 		public decimal CalculateATermination(IElectronicReportingSpecificationDataTemplate electronicReportingSpecificationDataTemplate)
 		{
-			var terminationAmount = GetDollars(electronicReportingSpecificationDataTemplate, LumpSumPaymentsAName, TerminationGeneratedDescription);
-			return terminationAmount;
+			return GetDollars(electronicReportingSpecificationDataTemplate, LumpSumPaymentsAName, TerminationGeneratedDescription);
 		}
 
 		public decimal CalculateRedundancy(IElectronicReportingSpecificationDataTemplate electronicReportingSpecificationDataTemplate)
 		{
-			var redundancy = GetDollars(electronicReportingSpecificationDataTemplate, LumpSumPaymentsAName, RedundancyGeneratedDescription);
-			return redundancy;
+			return GetDollars(electronicReportingSpecificationDataTemplate, LumpSumPaymentsAName, RedundancyGeneratedDescription);
 		}
 
 		/// <summary>
@@ -183,16 +177,16 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 			var lookupId = field.Id;
 			// ToList materialises the lines once, so the count and the First call below run over
 			// the same snapshot.
-			var en = EmployeePaymentSummary.ReportableEmployeePaymentSummaryFieldLines.Where(e => e.ReportablePaymentSummaryFieldId == lookupId).ToList();
+			var lines = EmployeePaymentSummary.ReportableEmployeePaymentSummaryFieldLines.Where(e => e.ReportablePaymentSummaryFieldId == lookupId).ToList();
 
 			// Two or more lines for the same field are not added together; the field counts as
 			// zero.
-			if (en.Count() != 1)
+			if (lines.Count() != 1)
 			{
 				return 0;
 			}
 
-			var value = en.First().Amount;
+			var value = lines.First().Amount;
 
 			return value < 0 ? 0 : PayrollUtility.LimitAtoMaximum(value);
 		}
