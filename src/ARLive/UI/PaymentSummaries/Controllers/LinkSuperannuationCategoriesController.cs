@@ -215,10 +215,10 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                     payrollCategoryRef.PayrollCategoryTypeEnum = category.Type;
                     payrollCategoryRef.PayrollCategoryId = category.Id;
                     SuperannuationPaymentSummaryFieldLine.BusinessObject.RelatedPayrollCategories.Add(payrollCategoryRef);
-                    var uiStefcr = base.ConstructUIModel<ISuperannuationPaymentSummaryFieldPayrollCategoryRef, UISuperannuationPaymentSummaryFieldPayrollCategoryRef>(payrollCategoryRef);
-                    uiStefcr.SetContext(Context);
-                    uiStefcr.SetValidator(validator);
-                    SuperannuationPaymentSummaryFieldLine.RelatedPayrollCategories.Add(uiStefcr);
+                    var uiPayrollCategoryRef = base.ConstructUIModel<ISuperannuationPaymentSummaryFieldPayrollCategoryRef, UISuperannuationPaymentSummaryFieldPayrollCategoryRef>(payrollCategoryRef);
+                    uiPayrollCategoryRef.SetContext(Context);
+                    uiPayrollCategoryRef.SetValidator(validator);
+                    SuperannuationPaymentSummaryFieldLine.RelatedPayrollCategories.Add(uiPayrollCategoryRef);
                 }
 
                 // The template is saved even when nothing is ticked, which stores an empty link

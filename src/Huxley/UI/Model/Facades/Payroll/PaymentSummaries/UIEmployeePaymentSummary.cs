@@ -12,7 +12,6 @@ using VALNEVIK.Huxley.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UISupperannuationEmployeePaymentSummaryField = VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries.UISuperannuationEmployeePaymentSummaryField;
 
 namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
 {
@@ -120,7 +119,7 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
                         }
                         else if (line is ISuperannuationEmployeePaymentSummaryField)
                         {
-                            _reportableEmployeePaymentSummaryFieldLines.Add(BuildUIObject<ISuperannuationEmployeePaymentSummaryField, UISupperannuationEmployeePaymentSummaryField>(line as ISuperannuationEmployeePaymentSummaryField));
+                            _reportableEmployeePaymentSummaryFieldLines.Add(BuildUIObject<ISuperannuationEmployeePaymentSummaryField, UISuperannuationEmployeePaymentSummaryField>(line as ISuperannuationEmployeePaymentSummaryField));
                         }
                         else if (line is IFringeBenefitEmployeePaymentSummaryField)
                         {
@@ -425,28 +424,28 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
             IEnumerable<IReportableEmployerPaymentSummary> reportableEmployerSuperLines)
         {
             // SingleOrDefault throws if the summary holds more than one superannuation line.
-            var uiReportableEmployeeSupperField = BusinessObject.Lines.OfType<ISuperannuationEmployeePaymentSummaryField>().SingleOrDefault();
+            var uiReportableEmployeeSuperField = BusinessObject.Lines.OfType<ISuperannuationEmployeePaymentSummaryField>().SingleOrDefault();
 
-            if (uiReportableEmployeeSupperField != null)
+            if (uiReportableEmployeeSuperField != null)
             {
-                var uiReportableEmployerSupperField =
+                var uiReportableEmployerSuperField =
                     reportableEmployerSuperLines
                     .SingleOrDefault(_l => _l.EmployeePayrollDetailsId == BusinessObject.EmployeePayrollDetailsId);
 
-                if (uiReportableEmployerSupperField != null)
+                if (uiReportableEmployerSuperField != null)
                 {
                     // Both values are truncated to whole units, e.g. 1234.99 becomes 1234. A
                     // missing Amount falls back to the generated amount.
-                    var generatedAmount = RoundingUtility.Truncate(uiReportableEmployerSupperField.GeneratedAmount.GetValueOrDefault(), 0);
-                    var amount = RoundingUtility.Truncate(uiReportableEmployerSupperField.Amount.GetValueOrDefault(generatedAmount), 0);
+                    var generatedAmount = RoundingUtility.Truncate(uiReportableEmployerSuperField.GeneratedAmount.GetValueOrDefault(), 0);
+                    var amount = RoundingUtility.Truncate(uiReportableEmployerSuperField.Amount.GetValueOrDefault(generatedAmount), 0);
 
                     // Negative values are floored at zero, e.g. -50 is stored as 0.
-                    uiReportableEmployeeSupperField.GeneratedAmount = Math.Max(generatedAmount, 0);
-                    uiReportableEmployeeSupperField.Amount = Math.Max(amount, 0);
+                    uiReportableEmployeeSuperField.GeneratedAmount = Math.Max(generatedAmount, 0);
+                    uiReportableEmployeeSuperField.Amount = Math.Max(amount, 0);
 
                     // An explicit employer amount marks the summary dirty; an amount taken from
                     // the generated value leaves it clean.
-                    if (uiReportableEmployerSupperField.Amount != null)
+                    if (uiReportableEmployerSuperField.Amount != null)
                     {
                         SetDataToDirty();
                     }
@@ -459,8 +458,8 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
                 {
                     // With no matching employer entry the super line is zeroed and the summary
                     // left clean.
-                    uiReportableEmployeeSupperField.GeneratedAmount = 0;
-                    uiReportableEmployeeSupperField.Amount = 0;
+                    uiReportableEmployeeSuperField.GeneratedAmount = 0;
+                    uiReportableEmployeeSuperField.Amount = 0;
                     ResetIsDirty();
                 }
             }
