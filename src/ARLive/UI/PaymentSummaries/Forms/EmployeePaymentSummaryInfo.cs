@@ -266,11 +266,11 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             HuxleyValidationException huxleyValidationException = exception as HuxleyValidationException;
             if (huxleyValidationException != null)
             {
-                // Code 4789 means a nameable line has no description. The handler picks the first
+                // The code checked below means a nameable line has no description. The handler picks the first
                 // such line with a positive amount, reports it, and focuses its description cell
                 // for editing. Returning true stops the base handler from showing the exception
                 // again.
-                if (huxleyValidationException.ValidationResults.Any(r => (int)r.Code == 4789)) // Nameable field not named
+                if (huxleyValidationException.ValidationResults.Any(r => r.Code == GlobalStandardValidationCodes.PayrollPaymentSummay_NameablePaymentSummaryFieldRequiresDescription)) // Nameable field not named
                 {
                     UIReportableEmployeePaymentSummaryField epsLine = null;
                     string paymentType = "";

@@ -1,4 +1,5 @@
 using VALNEVIK.ARLive.UI.PaymentSummaries.Controllers;
+using VALNEVIK.Huxley.API.Core.Services;
 using VALNEVIK.Huxley.API.Core.Validation;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.UI.API.Base;
@@ -122,8 +123,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                 // These two validation codes show a four-digit postcode message instead of the
                 // default one. Returning here stops the base handler from also reporting the
                 // error.
-                if ((int)result.SecondaryCode == 1010 ||
-                    (int)result.SecondaryCode == 1013)
+                if (result.SecondaryCode == ValidationServices.RangeCompareFailed ||
+                    result.SecondaryCode == ValidationServices.MaxLength)
                 {
                     SetBlinkyMessage(txtPostcode, "The Postcode must contain four digits.", Severity.Error);
                     return;
