@@ -7,7 +7,6 @@ using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.UI.API.Enums;
-using VALNEVIK.Huxley.UI.Controllers.Base;
 using VALNEVIK.Huxley.UI.Forms.BaseForms;
 using VALNEVIK.Huxley.UI.Framework.Exception;
 using VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries;
@@ -42,7 +41,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             {
                 if (hexEx.ExceptionCode == UIExceptionCode.UserRecordNotFound)
                 {
-                    MessageBoxAlert.Show(MessageBoxAlertType.Information, hexEx.GetExceptionAsText(((BaseController) Controller).ProductProfile));
+                    MessageBoxAlert.Show(MessageBoxAlertType.Information, hexEx.GetExceptionAsText(Controller.ProductProfile));
                     return false;
                 }
                 throw;

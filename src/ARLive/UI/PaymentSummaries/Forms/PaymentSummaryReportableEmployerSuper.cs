@@ -303,16 +303,16 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         {
             if (e.FocusedColumn == grdColSuperContributions)
             {
-                var val = e.FocusedColumn.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemCalcEdit;
-                if (val != null)
+                var calcEdit = e.FocusedColumn.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemCalcEdit;
+                if (calcEdit != null)
                 {
                     // The editor's precision follows the display format and edit mask, so that
                     // editing does not round the amount differently from how it is shown.
                     var fmt = e.FocusedColumn.DisplayFormat.FormatString.ToUpper();
-                    var mask = val.Mask.EditMask;
+                    var mask = calcEdit.Mask.EditMask;
 
                     int decPlaces = ControlUtilities.GetDecimalPrecisionForDisplay(fmt, mask);
-                    val.Precision = decPlaces;
+                    calcEdit.Precision = decPlaces;
 
                 }
             }

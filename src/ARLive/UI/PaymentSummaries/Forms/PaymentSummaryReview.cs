@@ -104,10 +104,10 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         {
             // Save and Print are enabled only while at least one summary is ticked. An empty list
             // disables both.
-            var enableGrid = Controller.EmployeePaymentSummaries.Any(a => a.Checked);
+            var anyChecked = Controller.EmployeePaymentSummaries.Any(a => a.Checked);
             
-            btnSave.Enabled = enableGrid;
-            btnPrint.Enabled = enableGrid;
+            btnSave.Enabled = anyChecked;
+            btnPrint.Enabled = anyChecked;
         }
 
         private void grdvPaymentSummaryReview_DrillDownClicked(object sender, DrilldownClickedArgs e)
@@ -201,10 +201,10 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 
             // Warnings in child views are switched off around the regenerate-and-save step and
             // switched back on afterwards. If this call throws, they stay off.
-            var successAndFailedSection = RegenerateAmountsAndSaveEmployeePaymentSummary();
+            var saved = RegenerateAmountsAndSaveEmployeePaymentSummary();
             SetWarningInChildren(true);
 
-            return successAndFailedSection;
+            return saved;
         }
 
         /// <summary>

@@ -1170,7 +1170,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         }
         #endregion
 
-        #region Implementation of IReinjectParent
+        #region Implementation of IAllowReinjectOfData
 
         /// <inheritdoc />
         void IAllowReinjectOfData.ReinjectParentData(IController controller)
