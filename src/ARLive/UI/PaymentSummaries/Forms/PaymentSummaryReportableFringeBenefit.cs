@@ -253,9 +253,9 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 
 		private void grdvReportableFringeBenefit_ValidateRow(object sender, ValidateRowEventArgs e)
 		{
-			var focusedTransactionRow = grdvReportableFringeBenefit.GetFocusedRow() as UIEmployeePaymentSummary;
+			var focusedEmployeeSummary = grdvReportableFringeBenefit.GetFocusedRow() as UIEmployeePaymentSummary;
 
-			if (focusedTransactionRow == null)
+			if (focusedEmployeeSummary == null)
 			{
 				return;
 			}
@@ -264,7 +264,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
 			// leaving the page.
 			Controller.ValidateFringeBenefitLines(new System.Collections.Generic.List<UIEmployeePaymentSummary>
 			{
-				focusedTransactionRow
+				focusedEmployeeSummary
 			});
 		}
 

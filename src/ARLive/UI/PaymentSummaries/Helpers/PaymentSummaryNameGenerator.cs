@@ -29,34 +29,34 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
         /// </summary>
         public virtual string GeneratePaymentSummaryName(Huxley.RF.API.FormTemplates.FormTemplateType formType, string fullName, int year, string path, bool overwriteFile = false)
         {
-            string result = fullName.Replace(",", "").Replace(" ", "");
+            string compactName = fullName.Replace(",", "").Replace(" ", "");
             string name = string.Empty;
 
             switch (formType)
             {
                 case FormTemplateType.Inb:
-                    name = GenerateOriginalName(result, year);
+                    name = GenerateOriginalName(compactName, year);
                     break;
                 case FormTemplateType.Ps2278:
-                    name = GenerateOriginalLhName(result, year);
+                    name = GenerateOriginalLhName(compactName, year);
                     break;
                 case FormTemplateType.Ps1998:
-                    name = GenerateOriginalEtpName(result, year);
+                    name = GenerateOriginalEtpName(compactName, year);
                     break;
                 case FormTemplateType.InbAsp:
-                    name = GenerateAmendedName(result, year);
+                    name = GenerateAmendedName(compactName, year);
                     break;
                 case FormTemplateType.Ps2278Asp:
-                    name = GenerateAmendedLhName(result, year);
+                    name = GenerateAmendedLhName(compactName, year);
                     break;
                 case FormTemplateType.Ps1998Asp:
-                    name = GenerateAmendedEtpName(result, year);
+                    name = GenerateAmendedEtpName(compactName, year);
                     break;
                 case FormTemplateType.FbtTypeA:
-                    name = GenerateOriginalFbtName(result, year);
+                    name = GenerateOriginalFbtName(compactName, year);
                     break;
                 case FormTemplateType.FbtTypeAsp:
-                    name = GenerateAmendedFbtName(result, year);
+                    name = GenerateAmendedFbtName(compactName, year);
                     break;
             }
 
@@ -74,13 +74,12 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
         /// </summary>
         private string GenerateOriginalName(string fullName, int year)
         {
-            var name = string.Format(
+            return string.Format(
                 "{0}-{1}-{2}.{3}",
                 PaymentSummary,
                 fullName,
                 year,
                 FilePdfFormat);
-            return name;
         }
 
         /// <summary>
@@ -88,14 +87,13 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
         /// </summary>
         private string GenerateAmendedName(string fullName, int year)
         {
-            var name = string.Format(
+            return string.Format(
                 "{0}-{1}-{2}-{3}.{4}",
                 AmendedPrefix,
                 PaymentSummary,
                 fullName,
                 year,
                 FilePdfFormat);
-            return name;
         }
 
         /// <summary>
@@ -103,19 +101,18 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
         /// </summary>
         private string GenerateOriginalEtpName(string fullName, int year)
         {
-            var name = string.Format(
+            return string.Format(
                 "{0}-{1}-{2}-{3}.{4}",
                 PaymentSummary,
                 fullName,
                 year,
                 EtpSuffix,
                 FilePdfFormat);
-            return name;
         }
 
         private string GenerateAmendedEtpName(string fullName, int year)
         {
-            var name = string.Format(
+            return string.Format(
                 "{0}-{1}-{2}-{3}-{4}.{5}",
                 AmendedPrefix,
                 PaymentSummary,
@@ -123,24 +120,22 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
                 year,
                 EtpSuffix,
                 FilePdfFormat);
-            return name;
         }
 
         private string GenerateOriginalLhName(string fullName, int year)
         {
-            var name = string.Format(
+            return string.Format(
                 "{0}-{1}-{2}-{3}.{4}",
                 PaymentSummary,
                 fullName,
                 year,
                 LhSuffix,
                 FilePdfFormat);
-            return name;
         }
 
         private string GenerateAmendedLhName(string fullName, int year)
         {
-            var name = string.Format(
+            return string.Format(
                 "{0}-{1}-{2}-{3}-{4}.{5}",
                 AmendedPrefix,
                 PaymentSummary,
@@ -148,24 +143,22 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
                 year,
                 LhSuffix,
                 FilePdfFormat);
-            return name;
         }
 
         private string GenerateOriginalFbtName(string fullName, int year)
         {
-            var name = string.Format(
+            return string.Format(
                 "{0}-{1}-{2}-{3}.{4}",
                 PaymentSummary,
                 fullName,
                 year,
                 FbtSuffix,
                 FilePdfFormat);
-            return name;
         }
 
         private string GenerateAmendedFbtName(string fullName, int year)
         {
-            var name = string.Format(
+            return string.Format(
                 "{0}-{1}-{2}-{3}-{4}.{5}",
                 AmendedPrefix,
                 PaymentSummary,
@@ -173,7 +166,6 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
                 year,
                 FbtSuffix,
                 FilePdfFormat);
-            return name;
         }
 
         /// <summary>

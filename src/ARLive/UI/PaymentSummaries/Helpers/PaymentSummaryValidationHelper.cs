@@ -326,7 +326,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 		/// </summary>
 		public static bool ValidatePrintable(UIEmployeePaymentSummary employeePaymentSummary, FormTemplateType formType, IPaymentSummaryAssistantContext context, UIPaymentSummarySession dataRecord)
 		{
-			var testValidator = context.CreateService<IEmployeePaymentSummaryService>();
+			var validator = context.CreateService<IEmployeePaymentSummaryService>();
 
 			if (employeePaymentSummary == null)
 			{
@@ -335,7 +335,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Helpers
 
 			var filteredLines = new UIReportableEmployeePaymentSummaryFieldList();
 			filteredLines.SetContext(context);
-			filteredLines.SetValidator(testValidator);
+			filteredLines.SetValidator(validator);
 
 			if (ShouldPrintSecondPageForFbt(formType, employeePaymentSummary.ExemptFringeBenefitAmount, employeePaymentSummary.FringeBenefitAmount))
 			{
