@@ -96,7 +96,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                 {
                     if (EntInfo.Parameters != null)
                     {
-                        var entityParameter = EntInfo.Parameters as object[];
+                        var entityParameter = EntInfo.Parameters;
 
                         if (entityParameter != null && entityParameter.Count() > 0)
                         {
@@ -136,19 +136,19 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                 {
                     _superannuationPayrollCategories = new List<UIPaymentSummaryAssistantSuperannuationPayrollCategorySummary>();
 
-                    IEnumerable<ISuperannuationPayrollCategorySummary> superCategoryService;
+                    IEnumerable<ISuperannuationPayrollCategorySummary> superCategories;
                     // Categories from the wizard container are used when present; otherwise they
                     // are fetched from the payroll service.
                     if (Context.GetContainerObject() != null)
                     {
-                        superCategoryService = Context.GetContainerObject().SuperannuationPayrollCategories;
+                        superCategories = Context.GetContainerObject().SuperannuationPayrollCategories;
                     }
                     else
                     {
                         var presentationService = Context.CreateService<VALNEVIK.Huxley.Presentation.API.IPresentationPayrollService>(false);
-                        superCategoryService = presentationService.GetSuperannuationPayrollCategorySummary();
+                        superCategories = presentationService.GetSuperannuationPayrollCategorySummary();
                     }
-                    foreach (var item in superCategoryService)
+                    foreach (var item in superCategories)
                         _superannuationPayrollCategories.Add(new UIPaymentSummaryAssistantSuperannuationPayrollCategorySummary(item.Id, item.Description, item.ContributionBasis));
 
                     // Sorted alphabetically by description for display; ties keep their source

@@ -570,21 +570,21 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
         /// </summary>
         private Dictionary<FormTemplateDefinition, IEnumerable<FormPrintingParams>> CreateOriginalFormsBatch(List<UIEmployeePaymentSummary> employeePaymentEvents, int numberOfCopiesToPrint)
         {
-            var printPs2012FamilyTaxBenefitParms = new List<FormPrintingParams>();
-            var printPs2012NotFamilyTaxBenefitParms = new List<FormPrintingParams>();
+            var printInbParms = new List<FormPrintingParams>();
+            var printEtpParms = new List<FormPrintingParams>();
             var printPsLabourHireParms = new List<FormPrintingParams>();
 
             foreach (var evt in employeePaymentEvents)
             {
-                AddFormParam(printPs2012FamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.Inb, numberOfCopiesToPrint);
-                AddFormParam(printPs2012NotFamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.Ps1998, numberOfCopiesToPrint);
+                AddFormParam(printInbParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.Inb, numberOfCopiesToPrint);
+                AddFormParam(printEtpParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.Ps1998, numberOfCopiesToPrint);
                 AddFormParam(printPsLabourHireParms, evt, e => e.EmploymentBasis == EmploymentType.LabourHire, FormTemplateType.Ps2278, numberOfCopiesToPrint);
             }
 
 
             var formsBatch = new Dictionary<FormTemplateDefinition, IEnumerable<FormPrintingParams>>();
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.Inb, printPs2012FamilyTaxBenefitParms);
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps1998, printPs2012NotFamilyTaxBenefitParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.Inb, printInbParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps1998, printEtpParms);
             AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps2278, printPsLabourHireParms);
 
             return formsBatch;
@@ -592,20 +592,20 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 
         private Dictionary<FormTemplateDefinition, IEnumerable<FormPrintingParams>> CreateAmendedFormsBatch(List<UIEmployeePaymentSummary> employeePaymentEvents, int numberOfCopiesToPrint)
         {
-            var printPsAmendmentFamilyTaxBenefitParms = new List<FormPrintingParams>();
-            var printPsAmendmentNotFamilyTaxBenefitParms = new List<FormPrintingParams>();
+            var printInbAmendmentParms = new List<FormPrintingParams>();
+            var printEtpAmendmentParms = new List<FormPrintingParams>();
             var printPsAmendmentLabourHireParms = new List<FormPrintingParams>();
 
             foreach (var evt in employeePaymentEvents)
             {
-                AddFormParam(printPsAmendmentFamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.InbAsp, numberOfCopiesToPrint);
-                AddFormParam(printPsAmendmentNotFamilyTaxBenefitParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.Ps1998Asp, numberOfCopiesToPrint);
+                AddFormParam(printInbAmendmentParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.InbAsp, numberOfCopiesToPrint);
+                AddFormParam(printEtpAmendmentParms, evt, e => e.EmploymentBasis == EmploymentType.Individual, FormTemplateType.Ps1998Asp, numberOfCopiesToPrint);
                 AddFormParam(printPsAmendmentLabourHireParms, evt, e => e.EmploymentBasis == EmploymentType.LabourHire, FormTemplateType.Ps2278Asp, numberOfCopiesToPrint);
             }
 
             var formsBatch = new Dictionary<FormTemplateDefinition, IEnumerable<FormPrintingParams>>();
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.InbAsp, printPsAmendmentFamilyTaxBenefitParms);
-            AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps1998Asp, printPsAmendmentNotFamilyTaxBenefitParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.InbAsp, printInbAmendmentParms);
+            AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps1998Asp, printEtpAmendmentParms);
             AddPrintJobsToBatch(formsBatch, FormTemplateType.Ps2278Asp, printPsAmendmentLabourHireParms);
 
             return formsBatch;
@@ -1107,17 +1107,17 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                     eps.EmployeeCountry = address.Country;
                 }
 
-                foreach (var replsummline in eps.ReportableEmployeePaymentSummaryFieldLines)
+                foreach (var fieldLine in eps.ReportableEmployeePaymentSummaryFieldLines)
                 {
-                    var lookupId = replsummline.ReportablePaymentSummaryFieldId;
-                    var name =
+                    var lookupId = fieldLine.ReportablePaymentSummaryFieldId;
+                    var templateField =
                         DataRecord.ElectronicReportingSpecification.ElectronicReportingSpecificationDataTemplate
                             .PaymentSummaryFieldLines
                             .FirstOrDefault(a => a.Id == lookupId);
-                    if (name != null)
+                    if (templateField != null)
                     {
-                        replsummline.Name = name.Name;
-                        replsummline.GeneratedDescription = name.Description;
+                        fieldLine.Name = templateField.Name;
+                        fieldLine.GeneratedDescription = templateField.Description;
                     }
                 }
             }
@@ -1130,13 +1130,13 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
         /// </summary>
         private IList<T> GetLookups<T>() where T : class, ILookupKey
         {
-            IEnumerable<T> cards;
-            if (!Context.TryGetLookupData(out cards))
+            IEnumerable<T> lookups;
+            if (!Context.TryGetLookupData(out lookups))
             {
                 throw new HuxleyUIException(UIExceptionCode.ControllerLookupNotFoundForType);
             }
 
-            return cards.ToListWithCheck();
+            return lookups.ToListWithCheck();
         }
 
         public UIEmployeePaymentSummaryList EmployeePaymentSummaries
@@ -1216,10 +1216,10 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                 {
                     // Fractions are cut, not rounded, and negatives become 0. For example, 1234.99
                     // becomes 1234 and -50 becomes 0.
-                    decimal oldValue = Math.Max(((decimal)calculatedEmployeeLine.GeneratedAmount).Truncate(0), 0);
-                    if (epsLine.GeneratedAmount != oldValue)
+                    decimal generatedAmount = Math.Max(((decimal)calculatedEmployeeLine.GeneratedAmount).Truncate(0), 0);
+                    if (epsLine.GeneratedAmount != generatedAmount)
                     {
-                        epsLine.GeneratedAmount = oldValue;
+                        epsLine.GeneratedAmount = generatedAmount;
                         isModified = true;
                     }
                 }
@@ -1320,8 +1320,8 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                     _employeePaymentSummaryFringeBenefit.SetContext(Context);
                     _employeePaymentSummaryFringeBenefit.SetValidator(factory);
 
-                    var aux = EmployeePaymentSummaries.Where(employeePaymentSummary => employeePaymentSummary.EmploymentBasis == EmploymentType.Individual);
-                    foreach (var eps in aux)
+                    var individualSummaries = EmployeePaymentSummaries.Where(employeePaymentSummary => employeePaymentSummary.EmploymentBasis == EmploymentType.Individual);
+                    foreach (var eps in individualSummaries)
                     {
                         var lines = eps.ReportableEmployeePaymentSummaryFieldLines;
 
@@ -1459,22 +1459,22 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
                 return false;
             }
 
-            var dateOfBirth = SelectedEmployeePaymentSummaries.FirstOrDefault(a => a.EmployeeDateOfBirth == null && a.EtpInformation != null);
-            if (dateOfBirth != null)
+            var summaryWithoutDateOfBirth = SelectedEmployeePaymentSummaries.FirstOrDefault(a => a.EmployeeDateOfBirth == null && a.EtpInformation != null);
+            if (summaryWithoutDateOfBirth != null)
             {
                 _messageBoxAlert.Show(MessageBoxAlertType.OK, Languages.PaymentSummary_DateOfBirthMissing);
                 if (launchEmployeeDetail)
                 {
-                    LaunchEmployeeDetail(dateOfBirth, CardDetailType.PayrollDetails, presenter, CardDetailPayrollSubType.OtherPayrollInfoCard);
+                    LaunchEmployeeDetail(summaryWithoutDateOfBirth, CardDetailType.PayrollDetails, presenter, CardDetailPayrollSubType.OtherPayrollInfoCard);
                 }
                 return false;
             }
 
-            var tfn = SelectedEmployeePaymentSummaries.FirstOrDefault(a => string.IsNullOrEmpty(a.EmployeeTFN));
-            if (tfn != null)
+            var summaryWithoutTfn = SelectedEmployeePaymentSummaries.FirstOrDefault(a => string.IsNullOrEmpty(a.EmployeeTFN));
+            if (summaryWithoutTfn != null)
             {
                 _messageBoxAlert.Show(MessageBoxAlertType.OK, Languages.PaymentSummary_NoTFN);
-                LaunchEmployeePaymentSummaryInformation(tfn, presenter);
+                LaunchEmployeePaymentSummaryInformation(summaryWithoutTfn, presenter);
                 return false;
             }
 

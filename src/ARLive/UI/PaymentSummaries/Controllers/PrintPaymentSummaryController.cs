@@ -41,7 +41,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Controllers
 		{
 			// Unchecked entries are dropped even if the caller passes them, and the caller's order
 			// is kept.
-			var employeeIds = orderedEmployees.Where(employee => employee.Checked).Select(employee1 => employee1.EmployeeId);
+			var employeeIds = orderedEmployees.Where(employee => employee.Checked).Select(employee => employee.EmployeeId);
 			var result = new List<UIEmployeePaymentSummary>();
 			foreach (int id in employeeIds)
 			{
