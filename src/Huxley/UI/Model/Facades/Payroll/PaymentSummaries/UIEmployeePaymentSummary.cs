@@ -138,9 +138,8 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
                         var validator = Context.CreateService<IEmployeePaymentSummaryService>();
                         foreach (var lineItem in _reportableEmployeePaymentSummaryFieldLines)
                         {
-                            var uiLineItem = lineItem as UIObject;
-                            uiLineItem.SetContext(Context);
-                            uiLineItem.SetValidator(validator);
+                            lineItem.SetContext(Context);
+                            lineItem.SetValidator(validator);
                         }
                     }
                 }
@@ -196,11 +195,11 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
                 // FringeBenefitAmount, so rule failures can show against these flat properties.
                 foreach (var businessRuleDescriptor in ValidationService.GetValidationRules(typeof(IReportableEmployeePaymentSummaryField)))
                 {
-                    var uiRule = new Framework.BusinessRules.UIBusinessRuleDescriptor(GetType(), "SuperannuationAmount", businessRuleDescriptor);
-                    rules.Add(uiRule);
+                    var superannuationAmountRule = new Framework.BusinessRules.UIBusinessRuleDescriptor(GetType(), "SuperannuationAmount", businessRuleDescriptor);
+                    rules.Add(superannuationAmountRule);
 
-                    var uiRule1 = new Framework.BusinessRules.UIBusinessRuleDescriptor(GetType(), "FringeBenefitAmount", businessRuleDescriptor);
-                    rules.Add(uiRule1);
+                    var fringeBenefitAmountRule = new Framework.BusinessRules.UIBusinessRuleDescriptor(GetType(), "FringeBenefitAmount", businessRuleDescriptor);
+                    rules.Add(fringeBenefitAmountRule);
                 }
             }
 
@@ -424,28 +423,28 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
             IEnumerable<IReportableEmployerPaymentSummary> reportableEmployerSuperLines)
         {
             // SingleOrDefault throws if the summary holds more than one superannuation line.
-            var uiReportableEmployeeSuperField = BusinessObject.Lines.OfType<ISuperannuationEmployeePaymentSummaryField>().SingleOrDefault();
+            var employeeSuperField = BusinessObject.Lines.OfType<ISuperannuationEmployeePaymentSummaryField>().SingleOrDefault();
 
-            if (uiReportableEmployeeSuperField != null)
+            if (employeeSuperField != null)
             {
-                var uiReportableEmployerSuperField =
+                var employerSuperSummary =
                     reportableEmployerSuperLines
                     .SingleOrDefault(_l => _l.EmployeePayrollDetailsId == BusinessObject.EmployeePayrollDetailsId);
 
-                if (uiReportableEmployerSuperField != null)
+                if (employerSuperSummary != null)
                 {
                     // Both values are truncated to whole units, e.g. 1234.99 becomes 1234. A
                     // missing Amount falls back to the generated amount.
-                    var generatedAmount = RoundingUtility.Truncate(uiReportableEmployerSuperField.GeneratedAmount.GetValueOrDefault(), 0);
-                    var amount = RoundingUtility.Truncate(uiReportableEmployerSuperField.Amount.GetValueOrDefault(generatedAmount), 0);
+                    var generatedAmount = RoundingUtility.Truncate(employerSuperSummary.GeneratedAmount.GetValueOrDefault(), 0);
+                    var amount = RoundingUtility.Truncate(employerSuperSummary.Amount.GetValueOrDefault(generatedAmount), 0);
 
                     // Negative values are floored at zero, e.g. -50 is stored as 0.
-                    uiReportableEmployeeSuperField.GeneratedAmount = Math.Max(generatedAmount, 0);
-                    uiReportableEmployeeSuperField.Amount = Math.Max(amount, 0);
+                    employeeSuperField.GeneratedAmount = Math.Max(generatedAmount, 0);
+                    employeeSuperField.Amount = Math.Max(amount, 0);
 
                     // An explicit employer amount marks the summary dirty; an amount taken from
                     // the generated value leaves it clean.
-                    if (uiReportableEmployerSuperField.Amount != null)
+                    if (employerSuperSummary.Amount != null)
                     {
                         SetDataToDirty();
                     }
@@ -458,8 +457,8 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
                 {
                     // With no matching employer entry the super line is zeroed and the summary
                     // left clean.
-                    uiReportableEmployeeSuperField.GeneratedAmount = 0;
-                    uiReportableEmployeeSuperField.Amount = 0;
+                    employeeSuperField.GeneratedAmount = 0;
+                    employeeSuperField.Amount = 0;
                     ResetIsDirty();
                 }
             }

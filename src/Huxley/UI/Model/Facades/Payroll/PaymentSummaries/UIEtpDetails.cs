@@ -15,8 +15,8 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
     public class UIEtpDetails : UIObject<IEtpDetails>
     {
         #region Constant Fields
-        public static int EtpCodeTypeDeathBenefitEnumOffset = 4;
-        public static int EtpCodeTypeMultipleBenefitEnumOffset = 2;
+        public static int EtpCodeTypeDeathBenefitEnumOffset = (int)EtpCodeType.D;
+        public static int EtpCodeTypeMultipleBenefitEnumOffset = (int)EtpCodeType.S;
 
         private static readonly EtpCodeType[] LifeBenefitEtpCodes = { EtpCodeType.R, EtpCodeType.O };
         private static readonly EtpCodeType[] MultipleBenefitEtpCodes = { EtpCodeType.S, EtpCodeType.P };

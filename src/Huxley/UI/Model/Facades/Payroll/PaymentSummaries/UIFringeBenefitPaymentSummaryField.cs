@@ -12,11 +12,10 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
         #region Constructors
 
         /// <summary>
-        /// This wraps a fringe-benefit field, whatever the parameter name says; the base stores it
-        /// as a reportable field.
+        /// This wraps a fringe-benefit field; the base stores it as a reportable field.
         /// </summary>
-        public UIFringeBenefitPaymentSummaryField(IFringeBenefitPaymentSummaryField superannuationPaymentSummaryField)
-            : base(superannuationPaymentSummaryField)
+        public UIFringeBenefitPaymentSummaryField(IFringeBenefitPaymentSummaryField fringeBenefitPaymentSummaryField)
+            : base(fringeBenefitPaymentSummaryField)
         {
         }
 

@@ -15,7 +15,7 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Payroll.PaymentSummaries
 
         public UIReportablePaymentSummaryFieldList(
           IEnumerable<IReportablePaymentSummaryField>
-            reportablePaymentSummaryField):base(reportablePaymentSummaryField)
+            reportablePaymentSummaryFieldList):base(reportablePaymentSummaryFieldList)
         {
         }
     }
