@@ -708,21 +708,21 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
             DevExpress.XtraGrid.Views.Base.ColumnView view = sender as DevExpress.XtraGrid.Views.Base.ColumnView;
             // The row blocks only when a nameable ETP line has a non-zero amount and an empty
             // description. The casts assume Description holds a string and Amount holds a decimal.
-            DevExpress.XtraGrid.Columns.GridColumn column = view.Columns["Description"];
-            DevExpress.XtraGrid.Columns.GridColumn amount = view.Columns["Amount"];
+            DevExpress.XtraGrid.Columns.GridColumn descriptionColumn = view.Columns["Description"];
+            DevExpress.XtraGrid.Columns.GridColumn amountColumn = view.Columns["Amount"];
 
-            string description = (string)view.GetRowCellValue(e.RowHandle, column);
-            if ((Decimal)view.GetRowCellValue(e.RowHandle, amount) != 0 && string.IsNullOrEmpty(description))
+            string description = (string)view.GetRowCellValue(e.RowHandle, descriptionColumn);
+            if ((Decimal)view.GetRowCellValue(e.RowHandle, amountColumn) != 0 && string.IsNullOrEmpty(description))
             {
-                var view2 = sender as ExtGridView;
-                if (view2 == null)
+                var gridView = sender as ExtGridView;
+                if (gridView == null)
                     return;
 
-                UIReportableEmployeePaymentSummaryField item = view2.GetRow(e.RowHandle) as UIReportableEmployeePaymentSummaryField;
+                UIReportableEmployeePaymentSummaryField item = gridView.GetRow(e.RowHandle) as UIReportableEmployeePaymentSummaryField;
                 if (item != null && item is UINameableEmployeePaymentSummaryField)
                 {
                     e.Valid = false;
-                    view.SetColumnError(column, "A description must be entered");
+                    view.SetColumnError(descriptionColumn, "A description must be entered");
                 }
             }
         }

@@ -193,14 +193,14 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                 UIReportablePaymentSummaryField selectedline = (UIReportablePaymentSummaryField)view.GetRow(view.FocusedRowHandle);
                 if (selectedline is UINameablePaymentSummaryField && view.FocusedColumn != this.grdColDescription)
                 {
-                    view.FocusedColumn = (GridColumn)this.grdColDescription;
+                    view.FocusedColumn = this.grdColDescription;
                     view.ShowEditor();
                 }
             }
             else if (e.FocusedColumn == this.grdColDescription || e.FocusedColumn == null)
             {
                 UIReportablePaymentSummaryField selectedline = (UIReportablePaymentSummaryField)view.GetRow(view.FocusedRowHandle);
-                if ((object)selectedline != null)
+                if (selectedline != null)
                 {
                     if (!(selectedline is UINameablePaymentSummaryField))
                     {
@@ -209,7 +209,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                             // The flag stops this handler from reacting to its own column change,
                             // which would otherwise run this branch again.
                             this._suspendFocusColumnChanged = true;
-                            view.FocusedColumn = (GridColumn)this.grdColPaymentSummaryField;
+                            view.FocusedColumn = this.grdColPaymentSummaryField;
                             this._suspendFocusColumnChanged = false;
                             view.ShowEditor();
                             // Shift+Tab or Tab that reached this cell is carried on to the
@@ -243,7 +243,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                     else if (view.FocusedColumn != this.grdColDescription)
                     {
                         this._suspendFocusColumnChanged = true;
-                        view.FocusedColumn = (GridColumn)this.grdColDescription;
+                        view.FocusedColumn = this.grdColDescription;
                         this._suspendFocusColumnChanged = false;
                         view.ShowEditor();
                         // Only Shift+Tab is redirected here. A forward Tab stays on the
@@ -271,7 +271,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                     return;
                 }
                 UIReportablePaymentSummaryField selectedline = view.GetRow(e.RowHandle) as UIReportablePaymentSummaryField;
-                if ((object)selectedline != null)
+                if (selectedline != null)
                 {
                     if (!(selectedline is UINameablePaymentSummaryField))
                     {
@@ -489,11 +489,11 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
                 toolTipControllerGrid.HideHint();
 
                 DevExpress.Utils.ToolTipControllerShowEventArgs args = new DevExpress.Utils.ToolTipControllerShowEventArgs();
-                DevExpress.Utils.SuperToolTip setDefValue = new DevExpress.Utils.SuperToolTip();
+                DevExpress.Utils.SuperToolTip superToolTip = new DevExpress.Utils.SuperToolTip();
                 DevExpress.Utils.SuperToolTipSetupArgs superArgs = new DevExpress.Utils.SuperToolTipSetupArgs();
                 superArgs.Contents.Text = newToolTipText;
-                setDefValue.Setup(superArgs);
-                args.SuperTip = setDefValue;
+                superToolTip.Setup(superArgs);
+                args.SuperTip = superToolTip;
 
                 args.ToolTipType = DevExpress.Utils.ToolTipType.SuperTip;
                 toolTipControllerGrid.ShowHint(args);
