@@ -321,7 +321,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         {
             if (!pageSaved)
             {
-                // Details are saved whenever any street field is filled. If all of them are empty,
+                // Details are saved whenever the company name or any street field is filled. If all of them are empty,
                 // they are still saved (and so validated) when the next page is
                 // PaymentSummaryFields. Only the ProviderDetails fields are checked here; contact
                 // details do not count.
@@ -367,7 +367,7 @@ namespace VALNEVIK.ARLive.UI.PaymentSummaries.Forms
         }
  
         /// <summary>
-        /// This is true only when every street-address field of ProviderDetails is null or empty.
+        /// This is true only when the company name and every street-address field of ProviderDetails are null or empty.
         /// </summary>
         private bool ProviderDetailsAreEmpty()
         {
