@@ -129,6 +129,27 @@ namespace ARLive.Tests
             }
         }
 
+        /// <summary>Switching the benefit type away and back ticks the type's default code, the one OK then saves.</summary>
+        [Fact]
+        public void AfterTheBenefitTypeIsSwitchedBack_TheCodeTickedIsTheCodeSaved()
+        {
+            using (var app = Seeded())
+            {
+                Func<Control, ComboBoxEdit> benefitType = dialog => dialog.Find<ComboBoxEdit>("cmbBenefitType");
+                Assert.NotNull(Show(app, 2017, 2, 1, dialog =>
+                {
+                    benefitType(dialog).SelectedIndex = (int)EtpBenefitType.DeathBenefit;
+                    dialog.Find<RadioGroup>("rbgDeathBenefitCodes").SelectedIndex = (int)EtpCodeType.B - (int)EtpCodeType.D;
+                }, dialog => benefitType(dialog).SelectedIndex = (int)EtpBenefitType.MultipleBenefit,
+                dialog => benefitType(dialog).SelectedIndex = (int)EtpBenefitType.DeathBenefit, dialog =>
+                {
+                    Assert.Equal(0, dialog.Find<RadioGroup>("rbgDeathBenefitCodes").SelectedIndex);
+                    Ui.Click(dialog, "btnOk");
+                }));
+                Assert.Equal("D", (string)Summary(app, 1)["etpInformation"]["etpCode"]);
+            }
+        }
+
         [Fact]
         public void BeforeThe2013Year_TheEarlierOptionsShow_AndNoBenefitTypeIsNeeded()
         {

@@ -73,13 +73,16 @@ namespace VALNEVIK.Huxley.UI.Controls
 
         /// <summary>
         /// Facade properties set by code (not through a control) announce nothing, so once the input has been handled,
-        /// a control that no longer shows the string property it is bound to reads it again, unless the user is in it.
+        /// a control that no longer shows the value (text, number, date, code) it is bound to reads it again, unless the user is in it.
         /// </summary>
         private void ReadIfStale()
         {
-            var property = _path.Length == 1 && !_control.InvokeRequired && _control.Visible && !_control.ContainsFocus ? FindProperty(_dataSource, _path[0]) : null;
-            if (property != null && property.PropertyType == typeof(string)
-                && Convert.ToString(_getValue()) != Convert.ToString(property.GetValue(_dataSource)))
+            var owner = !_control.InvokeRequired && _control.Visible && !_control.ContainsFocus ? Owner() : null;
+            var property = owner == null ? null : FindProperty(owner, _path[_path.Length - 1]);
+            var value = property?.GetValue(owner);
+            object shown;
+            if (property != null && (property.PropertyType == typeof(string) || property.PropertyType.IsValueType) && TryConvert(property.PropertyType, out shown)
+                && !Equals(shown, value) && Convert.ToString(shown) != Convert.ToString(value))
             {
                 Read();
             }
@@ -108,15 +111,7 @@ namespace VALNEVIK.Huxley.UI.Controls
                 return;
             }
             object value;
-            try
-            {
-                value = ConvertTo(_getValue(), property.PropertyType);
-            }
-            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)
-            {
-                return;
-            }
-            if (!Equals(value, property.GetValue(owner)))
+            if (TryConvert(property.PropertyType, out value) && !Equals(value, property.GetValue(owner)))
             {
                 Run(() => property.SetValue(owner, value));
             }
@@ -138,6 +133,21 @@ namespace VALNEVIK.Huxley.UI.Controls
         {
             BlinkyMessage = null;
             _errorProvider?.SetError(_control, string.Empty);
+        }
+
+        /// <summary>The control's value as <paramref name="type"/>; false when it does not convert.</summary>
+        private bool TryConvert(Type type, out object value)
+        {
+            try
+            {
+                value = ConvertTo(_getValue(), type);
+                return true;
+            }
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)
+            {
+                value = null;
+                return false;
+            }
         }
 
         /// <summary>Converts a control value to <paramref name="type"/> (string, numbers, DateTime?, bool, enums from names or indexes).</summary>
